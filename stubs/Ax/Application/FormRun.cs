@@ -1,0 +1,187 @@
+// Stand-in for the kernel classes xFormRun, FormRun and FormDesign of Dynamics 365 Finance and Operations:
+// a running form built from its design, with its run-time controls and data sources.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using LACCE.Stubs.Ax;
+using Microsoft.Dynamics.Ax.Xpp;
+
+namespace Dynamics.AX.Application
+{
+    public class xFormRun : XppObjectBase
+    {
+        protected Form buildForm;
+        public virtual Form form() => buildForm;
+    }
+
+    public class FormRun : xFormRun
+    {
+        private xArgs formArgs;
+        private FormDesign runDesign;
+        private readonly List<FormControl> controls = new List<FormControl>();
+        private readonly List<FormDataSource> dataSources = new List<FormDataSource>();
+        private readonly Dictionary<string, DataMethod> dataMethods = new Dictionary<string, DataMethod>(StringComparer.OrdinalIgnoreCase);
+        private bool initialised, running, isClosed, isClosedOk;
+        private string implementation;
+        public FormControl Focused;
+
+        internal sealed class DataMethod { public string Name; public string DataSource; }
+
+        public virtual int handle() => 0;
+        public virtual int kernelhandle() => 0;
+
+        public void @new(xArgs args)
+        {
+            formArgs = args;
+            buildForm = Form.Load(args.name());
+        }
+
+        public Args args() => formArgs as Args;
+        public string name() => buildForm?.name() ?? "";
+        public FormDesign design() => runDesign ??= new FormDesign(this);
+        public void RegisterXppILImplementation(string name) => implementation = name;
+
+        public virtual void __InitMember() { }
+        public virtual void __InitDataMethods() { }
+
+        // Creates the data sources and controls of the design, then lets the form set its fields.
+        public virtual void init()
+        {
+            if (initialised) return;
+            initialised = true;
+            foreach (var build in buildForm.DataSources) dataSources.Add(FormDataSource.Create(this, build));
+            foreach (var build in buildForm.design().Children) CreateControl(build, null);
+            design();
+            __InitMember();
+            __InitDataMethods();
+            foreach (var control in controls.ToList()) control.Initialised();
+        }
+
+        private void CreateControl(FormBuildControl build, FormControl parent)
+        {
+            var control = FormControl.Create(this, build, parent, controls.Count + 1);
+            controls.Add(control);
+            foreach (var child in build.Children) CreateControl(child, control);
+        }
+
+        // Nested classes of the form (and of its base forms) by name: controls, data sources, data fields.
+        internal Type NestedType(string name, Type baseType)
+        {
+            for (var type = GetType(); type != null && type != typeof(FormRun); type = type.BaseType)
+            {
+                var nested = type.GetNestedType(name, BindingFlags.Public | BindingFlags.NonPublic);
+                if (nested != null && baseType.IsAssignableFrom(nested) && !nested.IsAbstract) return nested;
+            }
+            return null;
+        }
+
+        internal object CreateNested(Type type)
+        {
+            var withForm = type.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, new[] { typeof(IntPtr), typeof(object) });
+            return withForm != null ? withForm.Invoke(new object[] { IntPtr.Zero, this }) : Activator.CreateInstance(type, true);
+        }
+
+        public virtual void run()
+        {
+            if (!initialised) init();
+            foreach (var ds in dataSources.Where(d => d.JoinSource == null)) ds.executeQuery();
+            running = true;
+            foreach (var control in controls.ToList()) control.Running();
+            lock (Session.Current.OpenForms) Session.Current.OpenForms.Add(this);
+            Session.Current.UI?.Opened(this);
+        }
+
+        // Modal: whoever drives the session drives this form until it closes.
+        public virtual void wait()
+        {
+            if (!isClosed) Session.Current.Ui.RunModal(this);
+        }
+
+        public virtual void close()
+        {
+            if (isClosed) return;
+            foreach (var ds in dataSources) ds.Closing();
+            isClosed = true;
+            running = false;
+            foreach (var control in controls) control.Closed();
+            lock (Session.Current.OpenForms) Session.Current.OpenForms.Remove(this);
+            Session.Current.UI?.Closed(this);
+        }
+
+        public virtual void closeOk()
+        {
+            isClosedOk = true;
+            close();
+        }
+
+        public virtual void closeCancel()
+        {
+            isClosedOk = false;
+            close();
+        }
+
+        public bool closed() => isClosed;
+        public bool closedOk() => isClosedOk;
+        public bool isRunning() => running;
+
+        public int controlId(string name)
+        {
+            var index = controls.FindIndex(c => string.Equals(c.name(), name, StringComparison.OrdinalIgnoreCase));
+            return index < 0 ? 0 : index + 1;
+        }
+
+        public FormControl control(int id) => id >= 1 && id <= controls.Count ? controls[id - 1] : null;
+        public FormControl control(string name) => control(controlId(name));
+        public IReadOnlyList<FormControl> Controls => controls;
+
+        public FormObjectSet dataSource(string name) => dataSources.FirstOrDefault(d => string.Equals(d.name(), name, StringComparison.OrdinalIgnoreCase));
+        public FormObjectSet dataSource(int index) => index >= 1 && index <= dataSources.Count ? dataSources[index - 1] : null;
+        public FormDataSource dataSource() => dataSources.FirstOrDefault();
+        public IReadOnlyList<FormDataSource> DataSources => dataSources;
+
+        // Display and edit methods: on the data source's class when a data source is named, else on the form.
+        public void addDisplayMethod(string name, int kind, int type, int extendedType, int tableId) =>
+            dataMethods[name] = new DataMethod { Name = name };
+
+        public void addDisplayMethod(string name, int kind, int type, int extendedType, int tableId, string dataSource, bool isStatic) =>
+            dataMethods[name] = new DataMethod { Name = name, DataSource = dataSource };
+
+        internal object CallDataMethod(string name, string dataSourceName, bool set, object value)
+        {
+            dataMethods.TryGetValue(name, out var registered);
+            var dsName = registered?.DataSource ?? dataSourceName;
+            var ds = dsName == null ? null : (FormDataSource)dataSource(dsName);
+            object target = registered != null && registered.DataSource == null ? this : (object)ds ?? this;
+            var method = target.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase)
+                ?? throw new InvalidOperationException($"{target.GetType().Name} has no display method {name}.");
+            var parameters = method.GetParameters();
+            object[] arguments = parameters.Length switch
+            {
+                0 => new object[0],
+                1 => new object[] { ds?.cursor() },
+                _ => new object[] { set, ds?.cursor(), Common.Convert(value, parameters[2].ParameterType) }
+            };
+            return method.Invoke(target, arguments);
+        }
+    }
+
+    // The run-time design of a form.
+    public class FormDesign : XppObjectBase
+    {
+        private readonly FormRun formRun;
+        private string captionText;
+
+        internal FormDesign(FormRun formRun)
+        {
+            this.formRun = formRun;
+            captionText = formRun.form()?.design().caption() ?? "";
+        }
+
+        public string caption() => Labels.Text(captionText);
+        public string caption(string value) => captionText = value ?? "";
+        public int style() => 0;
+        public void style(int value) { }
+        public FormControl controlName(string name) => formRun.control(name);
+    }
+}

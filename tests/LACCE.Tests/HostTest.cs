@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Dynamics.AX.Application;
+using LACCE.Stubs.Ax;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LACCE.Tests
+{
+    // The user of a test: answers questions and drives modal forms from a script, and remembers what it saw.
+    public sealed class ScriptedUser : IUserInterface
+    {
+        public readonly Queue<string> Answers = new Queue<string>();
+        public readonly Queue<Action<FormRun>> ModalSteps = new Queue<Action<FormRun>>();
+        public readonly List<string> Questions = new List<string>();
+        public readonly List<string> Browsed = new List<string>();
+        public readonly List<FormRun> Opened = new List<FormRun>();
+
+        void IUserInterface.Opened(FormRun form) => Opened.Add(form);
+        void IUserInterface.Closed(FormRun form) { }
+        void IUserInterface.Navigate(string url) => Browsed.Add(url);
+
+        void IUserInterface.RunModal(FormRun form)
+        {
+            while (!form.closed())
+            {
+                if (ModalSteps.Count == 0) { form.closeCancel(); return; }
+                ModalSteps.Dequeue()(form);
+            }
+        }
+
+        string IUserInterface.Ask(string question, IReadOnlyList<string> options)
+        {
+            Questions.Add(question);
+            return Answers.Count > 0 ? Answers.Dequeue() : options.FirstOrDefault() ?? "";
+        }
+    }
+
+    public abstract class HostTest : IDisposable
+    {
+        protected readonly Session session;
+        protected readonly ScriptedUser user = new ScriptedUser();
+
+        protected HostTest()
+        {
+            session = new Session { DownloadFolder = Path.Combine(Path.GetTempPath(), "lacce-tests-" + Guid.NewGuid().ToString("N")) };
+            session.UI = user;
+            Session.Current = session;
+        }
+
+        protected IEnumerable<string> Infolog(int type) => session.Infolog.Lines.Where(l => l.type == type).Select(l => l.text);
+
+        public virtual void Dispose()
+        {
+            foreach (var form in session.OpenForms.ToList()) form.close();
+            if (Directory.Exists(session.DownloadFolder)) Directory.Delete(session.DownloadFolder, true);
+        }
+    }
+}
