@@ -136,7 +136,7 @@ namespace Dynamics.AX.Application.Forms
         [EditorBrowsable(EditorBrowsableState.Never)]
         [OptionalParameterGeneratedMethod()]
         [DebuggerHidden]
-        public override void UpdateCRMAutoDiscoveryParams([In()] LACCRMInstLookupDialogContract _dialogContract, [In()] bool _forceUpdate, [In()][DefaultParameterValue(true)] bool _useDefaultDialogContract, [In()][DefaultParameterValue(true)] bool _useDefaultForceUpdate)
+        public virtual void UpdateCRMAutoDiscoveryParams([In()] LACCRMInstLookupDialogContract _dialogContract, [In()] bool _forceUpdate, [In()][DefaultParameterValue(true)] bool _useDefaultDialogContract, [In()][DefaultParameterValue(true)] bool _useDefaultForceUpdate)
         {
             if (_useDefaultDialogContract)
             {
@@ -212,8 +212,8 @@ namespace Dynamics.AX.Application.Forms
                         buttonContract.parmAPIAuthURL(this.apiAuthUrlStrCtrl.text());
                         buttonContract.parmAPIURL(this.apiUrlStrCtrl.text());
                         buttonContract.parmUniqueId(_dialogContract.parmUniqueId());
-                        buttonContract.parmAuthorityInstanceURL(_dialogContract.parmAuthorityInstanceURL());
-                        buttonContract.parmTenant(_dialogContract.parmTenant());
+                        buttonContract.parmAuthorityInstanceURL(this.authorityInstanceURLStrCtrl.text());
+                        buttonContract.parmTenant(this.tenantStrCtrl.text());
                     }
                 }
                 this.autoDiscoveryControl.parmButtons(buttons);

@@ -22,11 +22,11 @@ namespace Dynamics.AX.Application
         public FormControl() { }
         public FormControl(IntPtr handle) { }
 
-        internal static FormControl Create(FormRun formRun, FormBuildControl build, FormControl parent, int id)
+        internal static FormControl Create(FormRun formRun, FormBuildControl build, FormControl parent, int id, FormControl instance = null)
         {
             var runClass = ControlTypes.RunClass(build.ControlType);
             var nested = formRun.NestedType(build.name(), runClass);
-            var control = nested != null ? (FormControl)formRun.CreateNested(nested) : (FormControl)Activator.CreateInstance(runClass, true);
+            var control = instance ?? (FormControl)formRun.CreateNested(nested ?? runClass, build);
             control.ownerForm = formRun;
             control.build = build;
             control.controlNumber = id;
@@ -94,6 +94,38 @@ namespace Dynamics.AX.Application
             if (DataMethodName != null) { ownerForm.CallDataMethod(DataMethodName, Prop("DataSource"), true, value); return; }
             var ds = BoundDataSource ?? throw new InvalidOperationException($"{name()} is bound to no data source.");
             ds.SetField(DataField, value);
+        }
+    }
+
+    // Base of the run-time side of custom (extensible) controls: created with its build control and the form;
+    // applyBuild() takes over what the form's code set on the build control.
+    public class FormTemplateControl : FormControl
+    {
+        private readonly FormBuildControl buildControl;
+        public FormTemplateControl() { }
+        public FormTemplateControl(FormBuildControl build, FormRun formRun) { buildControl = build; }
+
+        public FormBuildControl build() => buildControl ?? BuildControl;
+        protected override void Created() => applyBuild();
+        internal override void Initialised() => init();
+        public virtual void applyBuild() { }
+        // Called when the form's controls all exist.
+        public virtual void init() { }
+        public override string DisplayValue() => "";
+
+        // A button of this control, on the form like any other, which runs the given action when clicked.
+        protected FormButtonControl addCommandButton(string name, string text, Action clicked)
+        {
+            var button = formRun().AddControl(new CommandButton(clicked), "Button", name, this);
+            button.text(text);
+            return button;
+        }
+
+        private sealed class CommandButton : FormButtonControl
+        {
+            private readonly Action action;
+            public CommandButton(Action action) { this.action = action; }
+            public override void clicked() => action();
         }
     }
 

@@ -58,11 +58,22 @@ namespace Dynamics.AX.Application
             foreach (var control in controls.ToList()) control.Initialised();
         }
 
-        private void CreateControl(FormBuildControl build, FormControl parent)
+        private FormControl CreateControl(FormBuildControl build, FormControl parent, FormControl instance = null)
         {
-            var control = FormControl.Create(this, build, parent, controls.Count + 1);
+            var control = FormControl.Create(this, build, parent, controls.Count + 1, instance);
             controls.Add(control);
             foreach (var child in build.Children) CreateControl(child, control);
+            return control;
+        }
+
+        // A control added while the form runs (custom controls add their buttons this way).
+        internal T AddControl<T>(T control, string type, string name, FormControl parent) where T : FormControl
+        {
+            var build = FormBuildControl.Create(type, buildForm);
+            build.name(name);
+            build.Parent = parent?.BuildControl;
+            parent?.BuildControl.Children.Add(build);
+            return (T)CreateControl(build, parent, control);
         }
 
         // Nested classes of the form (and of its base forms) by name: controls, data sources, data fields.
@@ -76,8 +87,10 @@ namespace Dynamics.AX.Application
             return null;
         }
 
-        internal object CreateNested(Type type)
+        internal object CreateNested(Type type, FormBuildControl build = null)
         {
+            var template = type.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, new[] { typeof(FormBuildControl), typeof(FormRun) });
+            if (template != null) return template.Invoke(new object[] { build, this });
             var withForm = type.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, new[] { typeof(IntPtr), typeof(object) });
             return withForm != null ? withForm.Invoke(new object[] { IntPtr.Zero, this }) : Activator.CreateInstance(type, true);
         }
@@ -85,6 +98,7 @@ namespace Dynamics.AX.Application
         public virtual void run()
         {
             if (!initialised) init();
+            if (isClosed) return;
             foreach (var ds in dataSources.Where(d => d.JoinSource == null)) ds.executeQuery();
             running = true;
             foreach (var control in controls.ToList()) control.Running();

@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Threading.Tasks;
+using Microsoft.Dynamics.Ax.Xpp;
+
+namespace Dynamics.AX.Application
+{
+    /// <summary>
+    /// Build class of the CRM auto-discovery control: the buttons the form's design gives it.
+    /// </summary>
+    public class LACBuildCRMAutoDiscoverCtrl : FormBuildControl
+    {
+        private List buttons;
+
+        public List parmButtons() => buttons;
+        public List parmButtons(List _buttons) => buttons = _buttons;
+    }
+
+    /// <summary>
+    /// CRM auto-discovery control: one button per data contract. A button signs the user in at the authority
+    /// instance URL + tenant with the Azure AD client id, for the resource APIAuthURL, then calls APIURL with
+    /// that token and hands the answer to ReceivedJSON, or what went wrong to ReceivedError.
+    /// </summary>
+    [FormControlAttribute("LACCRMAutoDiscoveryControl", "", "LACBuildCRMAutoDiscoverCtrl")]
+    public class LACCRMAutoDiscoveryControl : FormTemplateControl
+    {
+        // Tokens already had, per sign-in (authority, tenant, client id, resource), as the user's browser keeps them.
+        private static readonly Dictionary<string, string> tokenCache = new Dictionary<string, string>();
+        private static readonly HttpClient http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+
+        private List buttons;
+
+        public LACCRMAutoDiscoveryControl()
+        {
+        }
+
+        public LACCRMAutoDiscoveryControl(FormBuildControl _build, FormRun _formRun) : base(_build, _formRun)
+        {
+        }
+
+        public override void applyBuild()
+        {
+            LACBuildCRMAutoDiscoverCtrl build = this.build() as LACBuildCRMAutoDiscoverCtrl;
+
+            if (build != null)
+            {
+                buttons = build.parmButtons();
+            }
+        }
+
+        public override void init()
+        {
+            if (buttons == null)
+            {
+                return;
+            }
+
+            ListEnumerator enumerator = buttons.getEnumerator();
+            while (enumerator.Movenext())
+            {
+                string controlName = ((LACCRMAutoDiscoveryDataContract)enumerator.Current()).parmControlName();
+                this.addCommandButton(controlName, "Fetch CRM instances", () => this.run(controlName));
+            }
+        }
+
+        public List parmButtons() => buttons;
+        public List parmButtons(List _buttons) => buttons = _buttons;
+
+        public virtual void ReceivedJSON(string _clientId, string _apiUrl, string _json)
+        {
+        }
+
+        public virtual void ReceivedError(string _clientId, string _apiUrl, string _error, string _errorHeader)
+        {
+            Global.error(PredefinedFunctions.strfmt("%1: %2", _errorHeader, _error));
+        }
+
+        /// <summary>
+        /// The button of that name was clicked: sign in, then call the API (or hand on the token alone).
+        /// </summary>
+        public void run(string _controlName)
+        {
+            LACCRMAutoDiscoveryDataContract contract = this.findContract(_controlName);
+            if (contract == null)
+            {
+                return;
+            }
+
+            string clientId = contract.parmAADClientId();
+            string apiUrl = contract.parmAPIURL();
+            string token;
+
+            try
+            {
+                token = this.signIn(contract);
+            }
+            catch (Exception e) when (e is HttpRequestException || e is InvalidOperationException || e is UriFormatException || e is TaskCanceledException)
+            {
+                this.ReceivedError(clientId, apiUrl, e.Message, "Sign-in failed");
+                return;
+            }
+
+            if (contract.parmOnlyReturnToken())
+            {
+                this.ReceivedJSON(clientId, apiUrl, token);
+                return;
+            }
+
+            try
+            {
+                using HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Get, apiUrl);
+                request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+                using HttpResponseMessage response = http.Send(request);
+                string body = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
+
+                if (response.IsSuccessStatusCode)
+                {
+                    this.ReceivedJSON(clientId, apiUrl, body);
+                }
+                else
+                {
+                    this.ReceivedError(clientId, apiUrl, body, PredefinedFunctions.strfmt("The CRM discovery service refused the request (%1 %2)", (int)response.StatusCode, response.ReasonPhrase));
+                }
+            }
+            catch (Exception e) when (e is HttpRequestException || e is InvalidOperationException || e is UriFormatException || e is TaskCanceledException)
+            {
+                this.ReceivedError(clientId, apiUrl, e.Message, "The CRM discovery service could not be reached");
+            }
+        }
+
+        private LACCRMAutoDiscoveryDataContract findContract(string _controlName)
+        {
+            ListEnumerator enumerator = buttons.getEnumerator();
+            while (enumerator.Movenext())
+            {
+                LACCRMAutoDiscoveryDataContract contract = (LACCRMAutoDiscoveryDataContract)enumerator.Current();
+                if (contract.parmControlName() == _controlName)
+                {
+                    return contract;
+                }
+            }
+            return null;
+        }
+
+        // The user's sign-in at <authority instance URL>/<tenant> for the resource; no password is asked here.
+        private string signIn(LACCRMAutoDiscoveryDataContract _contract)
+        {
+            string authority = _contract.parmAuthorityInstanceURL().TrimEnd('/') + "/" + _contract.parmTenant();
+            string cacheKey = authority + "|" + _contract.parmAADClientId() + "|" + _contract.parmAPIAuthURL();
+
+            if (_contract.parmClearCacheFirst())
+            {
+                tokenCache.Remove(cacheKey);
+            }
+            if (tokenCache.TryGetValue(cacheKey, out string cached))
+            {
+                return cached;
+            }
+
+            FormUrlEncodedContent content = new FormUrlEncodedContent(new Dictionary<string, string>
+            {
+                ["grant_type"] = "interactive",
+                ["client_id"] = _contract.parmAADClientId(),
+                ["resource"] = _contract.parmAPIAuthURL()
+            });
+            using HttpResponseMessage response = http.PostAsync(authority + "/oauth2/token", content).GetAwaiter().GetResult();
+            string body = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
+            if (!response.IsSuccessStatusCode)
+            {
+                throw new InvalidOperationException(PredefinedFunctions.strfmt("%1 %2", (int)response.StatusCode, body));
+            }
+
+            string token = System.Text.Json.JsonDocument.Parse(body).RootElement.GetProperty("access_token").GetString();
+            tokenCache[cacheKey] = token;
+            return token;
+        }
+    }
+}
