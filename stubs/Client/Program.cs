@@ -160,8 +160,9 @@ namespace LACCE.Stubs.Client
         public void Show(FormRun form)
         {
             output.WriteLine($"Form {form.name()}: {form.design().caption()}");
-            foreach (var control in form.Controls.Where(c => c.parentControl() == null)) ShowControl(control, "  ");
-            foreach (var ds in form.DataSources)
+            var shown = new HashSet<FormDataSource>();
+            foreach (var control in form.Controls.Where(c => c.parentControl() == null)) ShowControl(control, "  ", shown);
+            foreach (var ds in form.DataSources.Where(d => !shown.Contains(d)))
             {
                 output.WriteLine($"Data source {ds.name()}: {ds.Records.Count} record(s)");
                 for (var i = 0; i < ds.Records.Count; i++)
@@ -173,13 +174,27 @@ namespace LACCE.Stubs.Client
             }
         }
 
-        private void ShowControl(FormControl control, string indent)
+        private void ShowControl(FormControl control, string indent, HashSet<FormDataSource> shown)
         {
             var state = (control.visible() ? "" : " [hidden]") + (control.enabled() ? "" : " [disabled]");
-            var value = control.DisplayValue();
+            var value = control is FormGridControl ? "" : control.DisplayValue();
             var label = control.label();
             output.WriteLine($"{indent}{control.name()} ({control.ControlType}){(label.Length > 0 ? " \"" + label + "\"" : "")}{state}{(value.Length > 0 ? ": " + value : "")}");
-            foreach (var child in control.Children) ShowControl(child, indent + "  ");
+            var ds = control is FormGridControl ? control.Children.Select(c => c.dataSourceObject()).FirstOrDefault(d => d != null) : null;
+            if (ds == null)
+            {
+                foreach (var child in control.Children) ShowControl(child, indent + "  ", shown);
+                return;
+            }
+            // A grid: a line per record of its data source, the current one marked, with the visible columns.
+            shown.Add(ds);
+            var columns = control.Children.Where(c => c.visible()).ToList();
+            output.WriteLine($"{indent}  {string.Join(" | ", columns.Select(c => c.label().Length > 0 ? c.label() : c.name()))}");
+            for (var i = 0; i < ds.Records.Count; i++)
+            {
+                var record = i == ds.Position ? ds.cursor() : ds.Records[i];
+                output.WriteLine($"{indent}  {(i == ds.Position ? ">" : " ")} {i + 1}: {string.Join(" | ", columns.Select(c => c.ValueFor(record)))}");
+            }
         }
 
         public void Opened(FormRun form)

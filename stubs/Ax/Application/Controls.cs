@@ -89,6 +89,16 @@ namespace Dynamics.AX.Application
             return BoundDataSource?.cursor()?.getFieldValue(DataField);
         }
 
+        // What a grid column shows for one of its data source's records.
+        public string ValueFor(Common record)
+        {
+            var value = DataMethodName != null ? ownerForm.CallDataMethod(DataMethodName, Prop("DataSource"), false, null, record)
+                : DataField != null ? record.getFieldValue(DataField) : null;
+            return value is object[] packed && packed.Length > 0 ? ImageReference.unpack(packed).Describe() : CastHelper.ObjectToString(value);
+        }
+
+        public FormDataSource dataSourceObject() => BoundDataSource;
+
         internal void WriteBound(object value)
         {
             if (DataMethodName != null) { ownerForm.CallDataMethod(DataMethodName, Prop("DataSource"), true, value); return; }
@@ -226,8 +236,8 @@ namespace Dynamics.AX.Application
 
         public override void Lookup() => lookup();
 
-        // super() of lookup: the values of an enum or none; forms override it.
-        public virtual void lookup() => throw new InvalidOperationException($"{name()} has no lookup.");
+        // super() of lookup: a string field without a relation has no lookup of its own; forms add theirs.
+        public virtual void lookup() { }
     }
 
     public class FormCheckBoxControl : FormControl

@@ -161,7 +161,7 @@ namespace Dynamics.AX.Application
         public void addDisplayMethod(string name, int kind, int type, int extendedType, int tableId, string dataSource, bool isStatic) =>
             dataMethods[name] = new DataMethod { Name = name, DataSource = dataSource };
 
-        internal object CallDataMethod(string name, string dataSourceName, bool set, object value)
+        internal object CallDataMethod(string name, string dataSourceName, bool set, object value, Common record = null)
         {
             dataMethods.TryGetValue(name, out var registered);
             var dsName = registered?.DataSource ?? dataSourceName;
@@ -173,8 +173,8 @@ namespace Dynamics.AX.Application
             object[] arguments = parameters.Length switch
             {
                 0 => new object[0],
-                1 => new object[] { ds?.cursor() },
-                _ => new object[] { set, ds?.cursor(), Common.Convert(value, parameters[2].ParameterType) }
+                1 => new object[] { record ?? ds?.cursor() },
+                _ => new object[] { set, record ?? ds?.cursor(), Common.Convert(value, parameters[2].ParameterType) }
             };
             return method.Invoke(target, arguments);
         }

@@ -103,7 +103,7 @@ namespace LACCE.Stubs.Ax
             foreach (var kind in new[] { "Display", "Action", "Output" })
             {
                 var path = Path("AxMenuItem" + kind, name + ".xml");
-                if (!File.Exists(path)) continue;
+                if (!System.IO.File.Exists(path)) continue;
                 var root = XDocument.Load(path).Root;
                 return new MenuItem
                 {

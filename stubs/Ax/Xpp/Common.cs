@@ -79,7 +79,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
 
         public Common orig() => origRecord?.Copy() ?? (Common)Activator.CreateInstance(GetType());
 
-        internal Common Copy()
+        public Common Copy()
         {
             var copy = (Common)MemberwiseClone();
             copy.select = null;

@@ -429,7 +429,7 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public override string CRMClientSecret( [In] bool _set,  [In] Dynamics.AX.Application.LACCRMSetup _record,  [In] string _value)
+            public virtual string CRMClientSecret( [In] bool _set,  [In] Dynamics.AX.Application.LACCRMSetup _record,  [In] string _value)
             {
                 string __retVal = default(string);
 
