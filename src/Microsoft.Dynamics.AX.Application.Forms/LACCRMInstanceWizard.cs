@@ -142,7 +142,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [System.Diagnostics.DebuggerHidden]
-        public override object[] resourceImage()
+        public virtual object[] resourceImage()
         {
             if (LACCRMInstanceWizardCoCHelper.resourceImageList.Count <= 0)
             {
@@ -200,7 +200,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [System.Diagnostics.DebuggerHidden]
-        public override void updateBasicSettings()
+        public virtual void updateBasicSettings()
         {
             if (LACCRMInstanceWizardCoCHelper.updateBasicSettingsList.Count <= 0)
             {
@@ -257,7 +257,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [System.Diagnostics.DebuggerHidden]
-        public override void Finish()
+        public virtual void Finish()
         {
             if (LACCRMInstanceWizardCoCHelper.FinishList.Count <= 0)
             {
@@ -380,7 +380,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [System.Diagnostics.DebuggerHidden]
-        public override bool ValidatelinkTypeTab()
+        public virtual bool ValidatelinkTypeTab()
         {
             if (LACCRMInstanceWizardCoCHelper.ValidatelinkTypeTabList.Count <= 0)
             {
@@ -444,7 +444,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [System.Diagnostics.DebuggerHidden]
-        public override bool ValidateAppRegTab()
+        public virtual bool ValidateAppRegTab()
         {
             if (LACCRMInstanceWizardCoCHelper.ValidateAppRegTabList.Count <= 0)
             {
@@ -518,7 +518,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [System.Diagnostics.DebuggerHidden]
-        public override void ValidateCRMConnection()
+        public virtual void ValidateCRMConnection()
         {
             if (LACCRMInstanceWizardCoCHelper.ValidateCRMConnectionList.Count <= 0)
             {
@@ -584,7 +584,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [System.Diagnostics.DebuggerHidden]
-        public override bool ValidateEditTab()
+        public virtual bool ValidateEditTab()
         {
             if (LACCRMInstanceWizardCoCHelper.ValidateEditTabList.Count <= 0)
             {
@@ -753,7 +753,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [System.Diagnostics.DebuggerHidden]
-        public override void SetTexts()
+        public virtual void SetTexts()
         {
             if (LACCRMInstanceWizardCoCHelper.SetTextsList.Count <= 0)
             {
@@ -877,7 +877,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [System.Diagnostics.DebuggerHidden]
-        public override Dynamics.AX.Application.LACCRMInstanceWizard Wizard()
+        public virtual Dynamics.AX.Application.LACCRMInstanceWizard Wizard()
         {
             if (LACCRMInstanceWizardCoCHelper.WizardList.Count <= 0)
             {
@@ -934,7 +934,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [System.Diagnostics.DebuggerHidden]
-        public override void countStepImages()
+        public virtual void countStepImages()
         {
             if (LACCRMInstanceWizardCoCHelper.countStepImagesList.Count <= 0)
             {
@@ -998,7 +998,7 @@ namespace Dynamics.AX.Application.Forms
             }
         }
 
-        public override int previewImageNum
+        public virtual int previewImageNum
         {
             get
             {

@@ -183,7 +183,7 @@ namespace LACCE.Stubs.Client
             var ds = control is FormGridControl ? control.Children.Select(c => c.dataSourceObject()).FirstOrDefault(d => d != null) : null;
             if (ds == null)
             {
-                foreach (var child in control.Children) ShowControl(child, indent + "  ", shown);
+                if (control.visible()) foreach (var child in control.Children) ShowControl(child, indent + "  ", shown);
                 return;
             }
             // A grid: a line per record of its data source, the current one marked, with the visible columns.

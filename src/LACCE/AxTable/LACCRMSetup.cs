@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using Microsoft.Dynamics.Ax.Xpp;
 
 namespace Dynamics.AX.Application
@@ -6,6 +7,7 @@ namespace Dynamics.AX.Application
     /// A connection between this Finance and Operations environment (AX) and a Dynamics 365 CE instance (CRM):
     /// the app registrations on both sides, the Azure AD authorities, and the CRM instance's Web API.
     /// </summary>
+    [Description("CRM connections")]
     public class LACCRMSetup : Common
     {
         public static readonly int __k_LACCRMSetupId = 50101;
@@ -19,6 +21,7 @@ namespace Dynamics.AX.Application
         public static readonly int __k_CRMVersion_ID = 8;
         public static readonly int __k_CRMAuthorityUrl_ID = 9;
 
+        [Description("Name")]
         public string Name = "";
         public string AXClientId = "";
         public string AXURL = "";

@@ -207,7 +207,8 @@ namespace Dynamics.AX.Application
         public FormStringControl() { }
         public FormStringControl(IntPtr handle) : base(handle) { }
 
-        public string text() => IsBound ? CastHelper.ObjectToString(ReadBound()) : Text;
+        // What the control holds: a typed value not yet taken over by modified(), else its field's or its own text.
+        public string text() => pending ?? (IsBound ? CastHelper.ObjectToString(ReadBound()) : Text);
 
         public string text(string value)
         {
@@ -247,10 +248,11 @@ namespace Dynamics.AX.Application
         public FormCheckBoxControl() { }
         public FormCheckBoxControl(IntPtr handle) : base(handle) { }
 
-        public int value() => IsBound ? CastHelper.ObjectToInt(ReadBound()) : checkedValue;
+        public int value() => changed || !IsBound ? checkedValue : CastHelper.ObjectToInt(ReadBound());
         public int value(int v)
         {
-            if (IsBound) WriteBound(v); else checkedValue = v;
+            if (IsBound) WriteBound(v);
+            checkedValue = v;
             return v;
         }
         public bool @checked() => value() != 0;
@@ -304,9 +306,13 @@ namespace Dynamics.AX.Application
             clicked();
         }
 
+        // What the host does on a click instead (SysWizard's Back, Next and Finish buttons).
+        internal Action Handler;
+
         // super() of clicked: a command button closes the form, a menu item button opens its menu item.
         public virtual void clicked()
         {
+            if (Handler != null) { Handler(); return; }
             switch (Prop("Command"))
             {
                 case "OK": formRun().closeOk(); return;

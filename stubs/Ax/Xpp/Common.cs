@@ -130,7 +130,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         internal static FieldInfo FieldNamed(Type table, string name) =>
             table.GetField(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
 
-        internal static FieldInfo Field(Type table, int fieldId)
+        public static FieldInfo Field(Type table, int fieldId)
         {
             var id = table.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy)
                 .FirstOrDefault(f => f.Name.StartsWith("__k_") && f.Name.EndsWith("_ID") && Equals(f.GetValue(null), fieldId));

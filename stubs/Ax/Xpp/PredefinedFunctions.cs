@@ -84,6 +84,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static int TryStart(ref IntPtr handle) => 0;
         public static int SwapOutRetryCount() { var count = retryCount; retryCount = 0; return count; }
         public static void ReplaceRetryCount(int count) => retryCount = count;
+        public static void delprefix(IntPtr handle) { }
     }
 
     public static class LabelHelper

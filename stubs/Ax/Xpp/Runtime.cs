@@ -46,6 +46,9 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public void setArg(string name, object value) => args[name] = value;
         public object getArg(string name) => args.TryGetValue(name, out var v) ? v : null;
         public object getThis() => ThisObject;
+        public object ReturnValue { get; private set; }
+        public void setReturnValue(object value) => ReturnValue = value;
+        public object getReturnValue() => ReturnValue;
     }
 
     public static class CastHelper
@@ -142,5 +145,37 @@ namespace Microsoft.Dynamics.AX.XppExecutionTraces
     {
         public static void WriteEventXppMethodEnter(string source, string method, uint line) { }
         public static void WriteEventXppMethodExit(string source, string method, uint line) { }
+    }
+}
+
+namespace Microsoft.Dynamics.Ax.Xpp
+{
+    // A form variable marked [FormObservable]: the form's controls follow its value.
+    public class FormObservable<T>
+    {
+        public T Value { get; set; }
+    }
+
+    // Table metadata: the label of a table ([Description] on its class, else its name).
+    public class DictTable : XppObjectBase
+    {
+        private readonly Type table;
+        public DictTable(int tableId) { table = TableIds.TableType(tableId); }
+        public string Label() => table?.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false) is object[] a && a.Length > 0
+            ? LACCE.Stubs.Ax.Labels.Text(((System.ComponentModel.DescriptionAttribute)a[0]).Description) : table?.Name ?? "";
+        public string name() => table?.Name ?? "";
+    }
+}
+
+namespace Dynamics.AX.Application
+{
+    // Field metadata: the label of a field ([Description] on the field, else its name).
+    public class DictField : Microsoft.Dynamics.Ax.Xpp.XppObjectBase
+    {
+        private readonly System.Reflection.FieldInfo field;
+        public DictField(int tableId, int fieldId) { field = Microsoft.Dynamics.Ax.Xpp.Common.Field(Microsoft.Dynamics.Ax.Xpp.TableIds.TableType(tableId), fieldId); }
+        public string label() => field?.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false) is object[] a && a.Length > 0
+            ? LACCE.Stubs.Ax.Labels.Text(((System.ComponentModel.DescriptionAttribute)a[0]).Description) : field?.Name ?? "";
+        public string name() => field?.Name ?? "";
     }
 }
