@@ -17,7 +17,7 @@ namespace LACCE.Stubs.Client
 
         public static int Main(string[] args)
         {
-            var session = new Session();
+            var session = new Session { DemoData = true };
             for (var i = 0; i < args.Length; i++)
             {
                 var value = i + 1 < args.Length ? args[i + 1] : null;

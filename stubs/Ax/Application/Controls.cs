@@ -56,7 +56,7 @@ namespace Dynamics.AX.Application
 
         public bool visible() => isVisible;
         public bool visible(bool value) => isVisible = value;
-        public bool enabled() => isEnabled;
+        public bool enabled() => isEnabled && (DataField == null || BoundDataSource?.FieldObject(DataField).enabled() != false);
         public bool enabled(bool value) => isEnabled = value;
         public bool allowEdit() => isEnabled;
         public bool allowEdit(bool value) => isEnabled = value;
@@ -93,6 +93,7 @@ namespace Dynamics.AX.Application
         {
             if (DataMethodName != null) { ownerForm.CallDataMethod(DataMethodName, Prop("DataSource"), true, value); return; }
             var ds = BoundDataSource ?? throw new InvalidOperationException($"{name()} is bound to no data source.");
+            if (!ds.FieldObject(DataField).enabled()) throw new InvalidOperationException($"{name()} cannot be edited now.");
             ds.SetField(DataField, value);
         }
     }
@@ -192,10 +193,14 @@ namespace Dynamics.AX.Application
             return true;
         }
 
-        public override void Lookup() => lookup();
+        public override void Lookup()
+        {
+            if (GetType().GetMethod(nameof(lookup)).DeclaringType == typeof(FormStringControl)) throw new InvalidOperationException($"{name()} has no lookup.");
+            lookup();
+        }
 
-        // super() of lookup: the values of an enum or none; forms override it.
-        public virtual void lookup() => throw new InvalidOperationException($"{name()} has no lookup.");
+        // super() of lookup: the field has no lookup of its own; forms override it.
+        public virtual void lookup() { }
     }
 
     public class FormCheckBoxControl : FormControl
@@ -253,7 +258,8 @@ namespace Dynamics.AX.Application
         public int toggleValue() => toggle;
         public int toggleValue(int value) => toggle = value;
         public void normalImage(ImageReferenceSymbol symbol) => image = symbol;
-        public override string DisplayValue() => Labels.Text(Text) + (Prop("ToggleButton") == "Yes" ? (toggle != 0 ? " [on]" : " [off]") : "");
+        public ImageReferenceSymbol normalImage() => image;
+        public override string DisplayValue() => Labels.Text(Text) + (Prop("ToggleButton") == "Yes" ? (toggle != 0 ? " [on]" : " [off]") : "") + (image != ImageReferenceSymbol.None ? " image " + image : "");
 
         public override void Click()
         {

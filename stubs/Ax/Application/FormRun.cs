@@ -58,7 +58,7 @@ namespace Dynamics.AX.Application
             foreach (var control in controls.ToList()) control.Initialised();
         }
 
-        private void CreateControl(FormBuildControl build, FormControl parent)
+        internal void CreateControl(FormBuildControl build, FormControl parent)
         {
             var control = FormControl.Create(this, build, parent, controls.Count + 1);
             controls.Add(control);

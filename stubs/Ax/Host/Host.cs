@@ -40,6 +40,7 @@ namespace LACCE.Stubs.Ax
         public string Tenant = "contoso.onmicrosoft.com";
         public string DownloadFolder = Path.Combine(Path.GetTempPath(), "lacce-downloads");
         public bool SystemAdministrator = true;
+        public bool DemoData;
         public string RequestUrl;
         public int SessionId = 1;
         public string MachineName = Environment.MachineName;
@@ -52,7 +53,11 @@ namespace LACCE.Stubs.Ax
         {
             lock (tables)
             {
-                if (!tables.TryGetValue(table, out var records)) tables[table] = records = new List<Common>();
+                if (!tables.TryGetValue(table, out var records))
+                {
+                    tables[table] = records = new List<Common>();
+                    if (DemoData) DemoRecords.Fill(this, table, records);
+                }
                 return records;
             }
         }

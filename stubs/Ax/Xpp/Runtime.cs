@@ -46,6 +46,9 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public void setArg(string name, object value) => args[name] = value;
         public object getArg(string name) => args.TryGetValue(name, out var v) ? v : null;
         public object getThis() => ThisObject;
+        private object returnValue;
+        public void setReturnValue(object value) => returnValue = value;
+        public object getReturnValue() => returnValue;
     }
 
     public static class CastHelper
@@ -106,7 +109,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         // Extended data types and their string sizes; a string assigned to a field of that type is cut to it.
         private static readonly Dictionary<string, int> sizes = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase)
         {
-            ["SysAADClientId"] = 40, ["LACClientSecret"] = 255, ["URL"] = 255, ["MenuItemName"] = 40, ["LACReportName"] = 60,
+            ["SysAADClientId"] = 40, ["LACClientSecret"] = 255, ["URL"] = 255, ["MenuItemName"] = 40, ["LACReportName"] = 60, ["LACDisplayValue"] = 255,
         };
 
         public static string GetEdtStringTruncated(string value, string edt)
