@@ -339,7 +339,7 @@ namespace Dynamics.AX.Application.Forms
         /// Funktion 'queryRangesPack'
         /// </summary>
         [DebuggerHidden]
-        public override object[] queryRangesPack()
+        public virtual object[] queryRangesPack()
         {
             if ((LACCRMEntityReport.LACCRMEntityReportCoCHelper.queryRangesPackList.Count <= 0))
             {
@@ -404,7 +404,7 @@ namespace Dynamics.AX.Application.Forms
         /// Funktion 'dataSourceArray'
         /// </summary>
         [DebuggerHidden]
-        public override Array dataSourceArray()
+        public virtual Array dataSourceArray()
         {
             if ((LACCRMEntityReport.LACCRMEntityReportCoCHelper.dataSourceArrayList.Count <= 0))
             {
@@ -478,7 +478,7 @@ namespace Dynamics.AX.Application.Forms
         [EditorBrowsable(EditorBrowsableState.Never)]
         [OptionalParameterGeneratedMethod]
         [DebuggerHidden]
-        public override Map parmRanges([In] Map _ranges, [In, DefaultParameterValue(true)] bool _iCallNumber)
+        public virtual Map parmRanges([In] Map _ranges, [In, DefaultParameterValue(true)] bool _iCallNumber)
         {
             if (_iCallNumber)
             {
@@ -550,7 +550,7 @@ namespace Dynamics.AX.Application.Forms
         [EditorBrowsable(EditorBrowsableState.Never)]
         [OptionalParameterGeneratedMethod]
         [DebuggerHidden]
-        public override string parmReportName([In] string _reportName, [In, DefaultParameterValue(true)] bool _iCallNumber)
+        public virtual string parmReportName([In] string _reportName, [In, DefaultParameterValue(true)] bool _iCallNumber)
         {
             if (_iCallNumber)
             {
@@ -703,7 +703,7 @@ namespace Dynamics.AX.Application.Forms
         /// Funktion 'updateDesign'
         /// </summary>
         [DebuggerHidden]
-        public override void updateDesign()
+        public virtual void updateDesign()
         {
             if ((LACCRMEntityReport.LACCRMEntityReportCoCHelper.updateDesignList.Count <= 0))
             {
@@ -1070,7 +1070,7 @@ namespace Dynamics.AX.Application.Forms
                 }
             }
 
-            public override object[] recordingImage([In] Dynamics.AX.Application.LACCRMEntityReport _record)
+            public virtual object[] recordingImage([In] Dynamics.AX.Application.LACCRMEntityReport _record)
             {
                 try
                 {
@@ -1099,7 +1099,7 @@ namespace Dynamics.AX.Application.Forms
             /// <summary>
             /// Datenquelle-Anzeigemethode für das Datenquelle-Feld 'regardingPropertyName'
             /// </summary>
-            public override string regardingPropertyName([In] bool _iSet, [In] Dynamics.AX.Application.LACCRMEntityReport _record, [In] string _value)
+            public virtual string regardingPropertyName([In] bool _iSet, [In] Dynamics.AX.Application.LACCRMEntityReport _record, [In] string _value)
             {
                 try
                 {
@@ -1116,7 +1116,7 @@ namespace Dynamics.AX.Application.Forms
             /// <summary>
             /// Datenquelle-Anzeigemethode für das Datenquelle-Feld 'regardingPropertyValue'
             /// </summary>
-            public override string regardingPropertyValue([In] bool _iSet, [In] Dynamics.AX.Application.LACCRMEntityReport _record, [In] string _value)
+            public virtual string regardingPropertyValue([In] bool _iSet, [In] Dynamics.AX.Application.LACCRMEntityReport _record, [In] string _value)
             {
                 try
                 {
@@ -1139,7 +1139,7 @@ namespace Dynamics.AX.Application.Forms
             /// <summary>
             /// Datenquelle-Anzeigemethode für das Datenquelle-Feld 'crmDocumentFolder'
             /// </summary>
-            public override string crmDocumentFolder([In] bool _iSet, [In] Dynamics.AX.Application.LACCRMEntityReport _record, [In] string _value)
+            public virtual string crmDocumentFolder([In] bool _iSet, [In] Dynamics.AX.Application.LACCRMEntityReport _record, [In] string _value)
             {
                 try
                 {
