@@ -58,7 +58,7 @@ namespace Dynamics.AX.Application
             foreach (var control in controls.ToList()) control.Initialised();
         }
 
-        private FormControl CreateControl(FormBuildControl build, FormControl parent, FormControl instance = null)
+        internal FormControl CreateControl(FormBuildControl build, FormControl parent, FormControl instance = null)
         {
             var control = FormControl.Create(this, build, parent, controls.Count + 1, instance);
             controls.Add(control);
