@@ -138,6 +138,7 @@ namespace LACCE.Stubs.Client
             session.RequestUrl = address;
             if (query["cmp"] is string company) session.Company = company;
             var menuItem = query["mi"] ?? throw new ArgumentException("The address names no menu item (mi=).");
+            menuItem = menuItem.Substring(menuItem.IndexOf(':') + 1);
             session.OpenMenuItem(menuItem);
         }
 
@@ -176,7 +177,7 @@ namespace LACCE.Stubs.Client
 
         private void ShowControl(FormControl control, string indent, HashSet<FormDataSource> shown)
         {
-            var state = (control.visible() ? "" : " [hidden]") + (control.enabled() ? "" : " [disabled]");
+            var state = (control.visible() ? "" : " [hidden]") + (control.enabled() ? "" : " [disabled]") + (control.formRun().Focused == control ? " [focus]" : "");
             var value = control is FormGridControl ? "" : control.DisplayValue();
             var label = control.label();
             output.WriteLine($"{indent}{control.name()} ({control.ControlType}){(label.Length > 0 ? " \"" + label + "\"" : "")}{state}{(value.Length > 0 ? ": " + value : "")}");

@@ -151,8 +151,8 @@ namespace LACCE.Tests
             {
                 Assert.Equal(new[] { "solution.xml", "customizations.xml", "[Content_Types].xml" }, zip.Entries.Select(e => e.FullName));
                 var customizations = new StreamReader(zip.GetEntry("customizations.xml").Open()).ReadToEnd();
-                Assert.Contains("Address=\"https://lacce.operations.dynamics.com/?mi=LACDeepLinkRelease\"", customizations);
-                Assert.Contains(AxClientId, customizations);
+                Assert.Contains("Address=\"https://lacce.operations.dynamics.com/?cmp=usmf&amp;prt=contoso.onmicrosoft.com&amp;mi=LACDeepLinkRelease&amp;limitednav=true\"", customizations);
+                Assert.Contains($"<StringParameter Value=\"{AxClientId}\" />", customizations);
             }
             Assert.Equal("Deployment succeeded", Infolog(Info.InfoType).Last());
             Assert.Equal("Lasernet_CRM", crm.ImportedSolutions.Single().UniqueName);

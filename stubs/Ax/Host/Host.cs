@@ -57,8 +57,24 @@ namespace LACCE.Stubs.Ax
                 {
                     tables[table] = records = new List<Common>();
                     if (DemoData) DemoRecords.Fill(this, table, records);
+                    SeedSessions(table, records);
                 }
                 return records;
+            }
+        }
+
+        // The environment's sessions: this one on this machine's server, and another user's on a second server.
+        private void SeedSessions(Type table, List<Common> records)
+        {
+            if (table == typeof(SysServerSessions))
+            {
+                records.Add(new SysServerSessions { ServerId = 1, AOSId = "10.0.0.4@AOS1:" + MachineName, RecId = NextRecId() });
+                records.Add(new SysServerSessions { ServerId = 2, AOSId = "10.0.0.5@AOS2:OTHERAOS", RecId = NextRecId() });
+            }
+            else if (table == typeof(SysClientSessions))
+            {
+                records.Add(new SysClientSessions { SessionId = SessionId + 100, ServerId = 2, RecId = NextRecId() });
+                records.Add(new SysClientSessions { SessionId = SessionId, ServerId = 1, RecId = NextRecId() });
             }
         }
 

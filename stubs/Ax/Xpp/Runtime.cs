@@ -100,7 +100,8 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static bool Equal(object a, object b)
         {
             if (a is Enum || b is Enum) return CastHelper.ObjectToInt(a) == CastHelper.ObjectToInt(b);
-            return Equals(a ?? "", b ?? "") || CastHelper.ObjectToString(a) == CastHelper.ObjectToString(b);
+            // X++ compares strings without regard to case.
+            return Equals(a ?? "", b ?? "") || string.Equals(CastHelper.ObjectToString(a), CastHelper.ObjectToString(b), StringComparison.OrdinalIgnoreCase);
         }
     }
 

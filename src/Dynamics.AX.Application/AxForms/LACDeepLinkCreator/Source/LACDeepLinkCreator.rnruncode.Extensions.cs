@@ -769,7 +769,7 @@ namespace Dynamics.AX.Application.Forms
         /// </summary>
 		[Microsoft.Dynamics.Ax.Xpp.OptionalParameterGeneratedMethodAttribute, System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		[System.Diagnostics.DebuggerHidden]
-        public override void CreateCRMSolution([System.Runtime.InteropServices.In] bool _managedSolution, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(true)] bool _managedSolution_p)
+        public virtual void CreateCRMSolution([System.Runtime.InteropServices.In] bool _managedSolution, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(true)] bool _managedSolution_p)
         {
             if (_managedSolution_p)
             {
@@ -894,7 +894,7 @@ namespace Dynamics.AX.Application.Forms
         /// FormWrapper method for getMachineName.
         /// </summary>
 		[System.Diagnostics.DebuggerHidden]
-        public override string getMachineName()
+        public virtual string getMachineName()
         {
             if (LACDeepLinkCreator.LACDeepLinkCreatorCoCHelper.getMachineNameList.Count > 0)
             {
@@ -985,7 +985,7 @@ namespace Dynamics.AX.Application.Forms
         /// FormWrapper method for SetXmlAttribute.
         /// </summary>
 		[System.Diagnostics.DebuggerHidden]
-        public override void SetXmlAttribute([System.Runtime.InteropServices.In] string _xpath, [System.Runtime.InteropServices.In] string _attributeName, [System.Runtime.InteropServices.In] string _value, [System.Runtime.InteropServices.In] XmlDocument _xmlDocument)
+        public virtual void SetXmlAttribute([System.Runtime.InteropServices.In] string _xpath, [System.Runtime.InteropServices.In] string _attributeName, [System.Runtime.InteropServices.In] string _value, [System.Runtime.InteropServices.In] XmlDocument _xmlDocument)
         {
             if (LACDeepLinkCreator.LACDeepLinkCreatorCoCHelper.SetXmlAttributeList.Count > 0)
             {
@@ -1079,7 +1079,7 @@ namespace Dynamics.AX.Application.Forms
         /// FormWrapper method for SetXmlValue.
         /// </summary>
 		[System.Diagnostics.DebuggerHidden]
-        public override void SetXmlValue([System.Runtime.InteropServices.In] string _xpath, [System.Runtime.InteropServices.In] string _value, [System.Runtime.InteropServices.In] XmlDocument _xmlDocument)
+        public virtual void SetXmlValue([System.Runtime.InteropServices.In] string _xpath, [System.Runtime.InteropServices.In] string _value, [System.Runtime.InteropServices.In] XmlDocument _xmlDocument)
         {
             if (LACDeepLinkCreator.LACDeepLinkCreatorCoCHelper.SetXmlValueList.Count > 0)
             {
@@ -1167,7 +1167,7 @@ namespace Dynamics.AX.Application.Forms
         /// FormWrapper method for AddFileToArchive.
         /// </summary>
 		[System.Diagnostics.DebuggerHidden]
-        public override void AddFileToArchive([System.Runtime.InteropServices.In] string _filename, [System.Runtime.InteropServices.In] string _content, [System.Runtime.InteropServices.In] System.IO.Compression.ZipArchive _archive)
+        public virtual void AddFileToArchive([System.Runtime.InteropServices.In] string _filename, [System.Runtime.InteropServices.In] string _content, [System.Runtime.InteropServices.In] System.IO.Compression.ZipArchive _archive)
         {
             if (LACDeepLinkCreator.LACDeepLinkCreatorCoCHelper.AddFileToArchiveList.Count > 0)
             {
@@ -1261,7 +1261,7 @@ namespace Dynamics.AX.Application.Forms
         /// </summary>
 		[Microsoft.Dynamics.Ax.Xpp.OptionalParameterGeneratedMethodAttribute, System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		[System.Diagnostics.DebuggerHidden]
-        public override string CreateBasicLink([System.Runtime.InteropServices.In] string _menuItemName, [System.Runtime.InteropServices.In] MenuItemType _menuItemType, [System.Runtime.InteropServices.In] bool _addParams, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(true)] bool _addParams_p)
+        public virtual string CreateBasicLink([System.Runtime.InteropServices.In] string _menuItemName, [System.Runtime.InteropServices.In] MenuItemType _menuItemType, [System.Runtime.InteropServices.In] bool _addParams, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue(true)] bool _addParams_p)
         {
             if (_addParams_p)
             {
@@ -1366,7 +1366,7 @@ namespace Dynamics.AX.Application.Forms
         /// FormWrapper method for GenerateAndSendQRCode.
         /// </summary>
 		[System.Diagnostics.DebuggerHidden]
-        public override void GenerateAndSendQRCode([System.Runtime.InteropServices.In] string _name, [System.Runtime.InteropServices.In] string _data)
+        public virtual void GenerateAndSendQRCode([System.Runtime.InteropServices.In] string _name, [System.Runtime.InteropServices.In] string _data)
         {
             if (LACDeepLinkCreator.LACDeepLinkCreatorCoCHelper.GenerateAndSendQRCodeList.Count > 0)
             {
