@@ -104,7 +104,7 @@ namespace LACCE.Stubs.Client
             switch (command)
             {
                 case "open": session.OpenMenuItem(rest); break;
-                case "url": OpenUrl(rest); break;
+                case "url": session.OpenUrl(rest); break;
                 case "show": Show(Form()); break;
                 case "set":
                     var setParts = rest.Split(' ', 2);
@@ -128,18 +128,6 @@ namespace LACCE.Stubs.Client
                 case "quit": quit = true; break;
                 default: throw new ArgumentException($"Unknown command {command}.");
             }
-        }
-
-        // A deep link: <base address>?cmp=<company>&mi=<menu item>&q=...; the session remembers the address.
-        private void OpenUrl(string address)
-        {
-            var uri = new Uri(address);
-            var query = System.Web.HttpUtility.ParseQueryString(uri.Query);
-            session.RequestUrl = address;
-            if (query["cmp"] is string company) session.Company = company;
-            var menuItem = query["mi"] ?? throw new ArgumentException("The address names no menu item (mi=).");
-            menuItem = menuItem.Substring(menuItem.IndexOf(':') + 1);
-            session.OpenMenuItem(menuItem);
         }
 
         private FormRun Form() => Top ?? throw new InvalidOperationException("No form is open.");

@@ -82,6 +82,16 @@ namespace LACCE.Stubs.Ax
 
         internal IUserInterface Ui => UI ?? throw new InvalidOperationException("Nobody drives the forms of this session (Session.UI is not set).");
 
+        // A deep link: <base address>?cmp=<company>&mi=<menu item>&q=...; the session remembers the address.
+        public FormRun OpenUrl(string address)
+        {
+            var query = System.Web.HttpUtility.ParseQueryString(new Uri(address).Query);
+            RequestUrl = address;
+            if (query["cmp"] is string company) Company = company;
+            var menuItem = query["mi"] ?? throw new ArgumentException("The address names no menu item (mi=).");
+            return OpenMenuItem(menuItem.Substring(menuItem.IndexOf(':') + 1));
+        }
+
         // open <menu item>: a display menu item runs its form, an action menu item its class's main(args).
         public FormRun OpenMenuItem(string name, Args args = null)
         {
