@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Dynamics.AX.Application;
 using LACCE.Stubs.Ax;
+using LACCE.Stubs.Crm;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -57,6 +58,20 @@ namespace LACCE.Tests
         {
             foreach (var form in session.OpenForms.ToList()) form.close();
             if (Directory.Exists(session.DownloadFolder)) Directory.Delete(session.DownloadFolder, true);
+        }
+    }
+
+    // A test that talks to the CRM stand-in: one tenant, the CRM app registration with its secret.
+    public abstract class CrmTest : HostTest
+    {
+        protected const string CrmClientId = "11111111-1111-1111-1111-111111111111";
+        protected const string AxClientId = "22222222-2222-2222-2222-222222222222";
+        protected readonly CrmServer crm = CrmServer.StartOnFreePort("contoso.onmicrosoft.com", new Dictionary<string, string> { [CrmClientId] = "secret" });
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            crm.Dispose();
         }
     }
 }

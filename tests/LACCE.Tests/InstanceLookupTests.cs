@@ -8,21 +8,14 @@ using LookupDialog = Dynamics.AX.Application.Forms.LACCRMInstLookupDialog;
 
 namespace LACCE.Tests
 {
-    public class InstanceLookupTests : HostTest
+    public class InstanceLookupTests : CrmTest
     {
-        private const string ClientId = "11111111-1111-1111-1111-111111111111";
-        private readonly CrmServer crm = CrmServer.StartOnFreePort("contoso.onmicrosoft.com", new Dictionary<string, string> { [ClientId] = "secret" });
 
-        public override void Dispose()
-        {
-            base.Dispose();
-            crm.Dispose();
-        }
 
         private LACCRMInstLookupDialogContract Contract()
         {
             var contract = new LACCRMInstLookupDialogContract();
-            contract.parmAADClientId(ClientId);
+            contract.parmAADClientId(CrmClientId);
             contract.parmAuthorityInstanceURL(crm.BaseAddress);
             contract.parmTenant(crm.Tenant);
             contract.parmAPIURL(crm.DiscoveryUrl);
@@ -62,7 +55,7 @@ namespace LACCE.Tests
 
             Assert.Equal("fabrikam.onmicrosoft.com", Button(form).parmTenant());
             Assert.Equal("http://127.0.0.1:1/api/discovery/v1.0/Instances", Button(form).parmAPIURL());
-            Assert.Equal(ClientId, Button(form).parmAADClientId());
+            Assert.Equal(CrmClientId, Button(form).parmAADClientId());
         }
 
         [Fact]

@@ -9,11 +9,8 @@ using SetupTable = Dynamics.AX.Application.LACCRMSetup;
 
 namespace LACCE.Tests
 {
-    public class SetupTests : HostTest
+    public class SetupTests : CrmTest
     {
-        private const string CrmClientId = "11111111-1111-1111-1111-111111111111";
-        private const string AxClientId = "22222222-2222-2222-2222-222222222222";
-        private readonly CrmServer crm = CrmServer.StartOnFreePort("contoso.onmicrosoft.com", new Dictionary<string, string> { [CrmClientId] = "secret" });
         private readonly FormRun form;
         private readonly FormDataSource ds;
 
@@ -23,11 +20,6 @@ namespace LACCE.Tests
             ds = (FormDataSource)form.dataSource("LACCRMSetup");
         }
 
-        public override void Dispose()
-        {
-            base.Dispose();
-            crm.Dispose();
-        }
 
         private SetupTable Record => (SetupTable)ds.cursor();
         private string Secret => ((FormStringControl)form.control("Grid_CRMClientSecret")).text();

@@ -10,11 +10,8 @@ using SetupTable = Dynamics.AX.Application.LACCRMSetup;
 
 namespace LACCE.Tests
 {
-    public class WizardTests : HostTest
+    public class WizardTests : CrmTest
     {
-        private const string CrmClientId = "11111111-1111-1111-1111-111111111111";
-        private const string AxClientId = "22222222-2222-2222-2222-222222222222";
-        private readonly CrmServer crm = CrmServer.StartOnFreePort("contoso.onmicrosoft.com", new Dictionary<string, string> { [CrmClientId] = "secret" });
         private readonly List<string> crmRequests = new List<string>();
 
         public WizardTests()
@@ -22,11 +19,6 @@ namespace LACCE.Tests
             crm.Log = line => { lock (crmRequests) crmRequests.Add(line); };
         }
 
-        public override void Dispose()
-        {
-            base.Dispose();
-            crm.Dispose();
-        }
 
         private void RunWizard(Action<FormRun> steps)
         {

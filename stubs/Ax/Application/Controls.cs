@@ -55,6 +55,9 @@ namespace Dynamics.AX.Application
         internal string Prop(string name) => build?.Prop(name);
 
         public bool visible() => isVisible;
+        // What a user can click: enabled, and shown (its groups and tab page too).
+        public bool Available() => enabled() && Shown();
+        private bool Shown() => isVisible && (parent == null || parent.Shown());
         public bool visible(bool value) => isVisible = value;
         public bool enabled() => isEnabled && (DataField == null || BoundDataSource?.FieldObject(DataField).enabled() != false);
         public bool enabled(bool value) => isEnabled = value;
@@ -267,6 +270,7 @@ namespace Dynamics.AX.Application
         // A click toggles the box, then clicked() and modified() run as in D365.
         public override void Click()
         {
+            if (!Available()) throw new InvalidOperationException($"{name()} is not available.");
             checkedValue = value() == 0 ? 1 : 0;
             changed = true;
             clicked();
@@ -308,7 +312,7 @@ namespace Dynamics.AX.Application
 
         public override void Click()
         {
-            if (!enabled() || !visible()) throw new InvalidOperationException($"{name()} is not available.");
+            if (!Available()) throw new InvalidOperationException($"{name()} is not available.");
             if (Prop("ToggleButton") == "Yes") toggle = toggle == 0 ? 1 : 0;
             clicked();
         }
