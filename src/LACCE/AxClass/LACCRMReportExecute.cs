@@ -12,8 +12,8 @@ namespace Dynamics.AX.Application
         public static void executeReport(string _queryString)
         {
             string query = PredefinedFunctions.Strlwr(HttpUtility.UrlDecode(_queryString ?? ""));
-            object[] queryArgs;
-            object[] queryArg;
+            object[] parameters;
+            object[] parameter;
             string typeName = "";
             string recordId = "";
             LACCRMEntityReport entityReport;
@@ -27,21 +27,17 @@ namespace Dynamics.AX.Application
                 return;
             }
 
-            queryArgs = Global.str2con(query, "&");
-            for (i = 1; i <= PredefinedFunctions.qlen(queryArgs); i++)
+            parameters = LACCRMReportExecute.parseParameters(query);
+            for (i = 1; i <= PredefinedFunctions.qlen(parameters); i++)
             {
-                queryArg = Global.str2con(CastHelper.ObjectToString(PredefinedFunctions.qpeek(queryArgs, i)), "=");
-                if (PredefinedFunctions.qlen(queryArg) != 2)
+                parameter = (object[])PredefinedFunctions.qpeek(parameters, i);
+                if (EqualHelper.Equal(PredefinedFunctions.qpeek(parameter, 1), "id"))
                 {
-                    continue;
+                    recordId = CastHelper.ObjectToString(PredefinedFunctions.qpeek(parameter, 2));
                 }
-                if (EqualHelper.Equal(PredefinedFunctions.qpeek(queryArg, 1), "id"))
+                else if (EqualHelper.Equal(PredefinedFunctions.qpeek(parameter, 1), "typename"))
                 {
-                    recordId = CastHelper.ObjectToString(PredefinedFunctions.qpeek(queryArg, 2));
-                }
-                else if (EqualHelper.Equal(PredefinedFunctions.qpeek(queryArg, 1), "typename"))
-                {
-                    typeName = CastHelper.ObjectToString(PredefinedFunctions.qpeek(queryArg, 2));
+                    typeName = CastHelper.ObjectToString(PredefinedFunctions.qpeek(parameter, 2));
                 }
             }
 
@@ -67,17 +63,14 @@ namespace Dynamics.AX.Application
 
             if (entityReport.Recording == NoYes.Yes)
             {
-                LACCRMReportExecute.recordParameters(entityReport, queryArgs);
+                LACCRMReportExecute.recordParameters(entityReport, parameters);
             }
 
             reportRun = LACReportRun.construct(report);
-            for (i = 1; i <= PredefinedFunctions.qlen(queryArgs); i++)
+            for (i = 1; i <= PredefinedFunctions.qlen(parameters); i++)
             {
-                queryArg = Global.str2con(CastHelper.ObjectToString(PredefinedFunctions.qpeek(queryArgs, i)), "=");
-                if (PredefinedFunctions.qlen(queryArg) == 2)
-                {
-                    reportRun.addParameter(CastHelper.ObjectToString(PredefinedFunctions.qpeek(queryArg, 1)), CastHelper.ObjectToString(PredefinedFunctions.qpeek(queryArg, 2)));
-                }
+                parameter = (object[])PredefinedFunctions.qpeek(parameters, i);
+                reportRun.addParameter(CastHelper.ObjectToString(PredefinedFunctions.qpeek(parameter, 1)), CastHelper.ObjectToString(PredefinedFunctions.qpeek(parameter, 2)));
             }
             if (PredefinedFunctions.qlen(entityReport.PredefinedDestination) > 0)
             {
@@ -86,6 +79,24 @@ namespace Dynamics.AX.Application
             reportRun.run();
 
             Global.info(PredefinedFunctions.strfmt("The Lasernet report %1 has been run for %2 %3.", report.ReportName, typeName, recordId));
+        }
+
+        // The query's name=value pairs, each a container [name, value]; what is not such a pair is left out.
+        private static object[] parseParameters(string _query)
+        {
+            object[] queryArgs = Global.str2con(_query, "&");
+            System.Collections.Generic.List<object> parameters = new System.Collections.Generic.List<object>();
+            object[] queryArg;
+
+            for (int i = 1; i <= PredefinedFunctions.qlen(queryArgs); i++)
+            {
+                queryArg = Global.str2con(CastHelper.ObjectToString(PredefinedFunctions.qpeek(queryArgs, i)), "=");
+                if (PredefinedFunctions.qlen(queryArg) == 2)
+                {
+                    parameters.Add(queryArg);
+                }
+            }
+            return parameters.ToArray();
         }
 
         // The active entity report of the CRM entity: select firstonly where EntityName == _entityName && Active.
@@ -107,26 +118,23 @@ namespace Dynamics.AX.Application
         }
 
         // The parameters CRM sent replace those recorded before for the entity report.
-        private static void recordParameters(LACCRMEntityReport _entityReport, object[] _queryArgs)
+        private static void recordParameters(LACCRMEntityReport _entityReport, object[] _parameters)
         {
             LACCRMEntityReportParms parms = new LACCRMEntityReportParms();
-            object[] queryArg;
+            object[] parameter;
 
             parms.Find(parms.__tablehandle());
             PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(parms, LACCRMEntityReportParms.__k_EntityReportRecId_ID), new valueNode(_entityReport.RecId), 18), parms);
             parms.DeleteAll();
 
-            for (int i = 1; i <= PredefinedFunctions.qlen(_queryArgs); i++)
+            for (int i = 1; i <= PredefinedFunctions.qlen(_parameters); i++)
             {
-                queryArg = Global.str2con(CastHelper.ObjectToString(PredefinedFunctions.qpeek(_queryArgs, i)), "=");
-                if (PredefinedFunctions.qlen(queryArg) == 2)
-                {
-                    parms.Clear();
-                    parms.EntityReportRecId = _entityReport.RecId;
-                    parms.Name = CastHelper.ObjectToString(PredefinedFunctions.qpeek(queryArg, 1));
-                    parms.Value = CastHelper.ObjectToString(PredefinedFunctions.qpeek(queryArg, 2));
-                    parms.insert();
-                }
+                parameter = (object[])PredefinedFunctions.qpeek(_parameters, i);
+                parms.Clear();
+                parms.EntityReportRecId = _entityReport.RecId;
+                parms.Name = CastHelper.ObjectToString(PredefinedFunctions.qpeek(parameter, 1));
+                parms.Value = CastHelper.ObjectToString(PredefinedFunctions.qpeek(parameter, 2));
+                parms.insert();
             }
         }
     }

@@ -86,17 +86,17 @@ namespace Dynamics.AX.Application
         internal string DataMethodName => Prop("DataMethod");
         internal bool IsBound => DataField != null || DataMethodName != null;
 
-        internal object ReadBound()
+        // The bound value for a record of the data source (its current record when none is given).
+        internal object ReadBound(Common record = null)
         {
-            if (DataMethodName != null) return ownerForm.CallDataMethod(DataMethodName, Prop("DataSource"), false, null);
-            return BoundDataSource?.cursor()?.getFieldValue(DataField);
+            if (DataMethodName != null) return ownerForm.CallDataMethod(DataMethodName, Prop("DataSource"), false, null, record);
+            return DataField == null ? null : (record ?? BoundDataSource?.cursor())?.getFieldValue(DataField);
         }
 
         // What a grid column shows for one of its data source's records.
         public string ValueFor(Common record)
         {
-            var value = DataMethodName != null ? ownerForm.CallDataMethod(DataMethodName, Prop("DataSource"), false, null, record)
-                : DataField != null ? record.getFieldValue(DataField) : null;
+            var value = ReadBound(record);
             return value is object[] packed && packed.Length > 0 ? ImageReference.unpack(packed).Describe() : CastHelper.ObjectToString(value);
         }
 
@@ -115,11 +115,10 @@ namespace Dynamics.AX.Application
     // applyBuild() takes over what the form's code set on the build control.
     public class FormTemplateControl : FormControl
     {
-        private readonly FormBuildControl buildControl;
         public FormTemplateControl() { }
-        public FormTemplateControl(FormBuildControl build, FormRun formRun) { buildControl = build; }
+        public FormTemplateControl(FormBuildControl build, FormRun formRun) { }
 
-        public FormBuildControl build() => buildControl ?? BuildControl;
+        public FormBuildControl build() => BuildControl;
         protected override void Created() => applyBuild();
         internal override void Initialised() => init();
         public virtual void applyBuild() { }
@@ -130,16 +129,10 @@ namespace Dynamics.AX.Application
         // A button of this control, on the form like any other, which runs the given action when clicked.
         protected FormButtonControl addCommandButton(string name, string text, Action clicked)
         {
-            var button = formRun().AddControl(new CommandButton(clicked), "Button", name, this);
+            var button = formRun().AddControl(new FormButtonControl(), "Button", name, this);
             button.text(text);
+            button.Handler = clicked;
             return button;
-        }
-
-        private sealed class CommandButton : FormButtonControl
-        {
-            private readonly Action action;
-            public CommandButton(Action action) { this.action = action; }
-            public override void clicked() => action();
         }
     }
 
@@ -317,7 +310,7 @@ namespace Dynamics.AX.Application
             clicked();
         }
 
-        // What the host does on a click instead (SysWizard's Back, Next and Finish buttons).
+        // What the host does on a click instead (SysWizard's Back, Next and Finish buttons, custom controls' buttons).
         internal Action Handler;
 
         // super() of clicked: a command button closes the form, a menu item button opens its menu item.

@@ -78,7 +78,7 @@ namespace Dynamics.AX.Application
         public void visible(bool value) => Properties["Visible"] = value ? "Yes" : "No";
         public void text(string value) => Properties["Text"] = value;
         public void label(string value) => Properties["Label"] = value;
-        public void RegisterXppILImplementation(string implementation) => Properties["Implementation"] = implementation;
+        public void RegisterXppILImplementation(string implementation) { }
 
         // The first control of that name in this control's subtree.
         public FormBuildControl control(string name)

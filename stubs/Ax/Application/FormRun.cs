@@ -21,12 +21,10 @@ namespace Dynamics.AX.Application
         private FormDesign runDesign;
         private readonly List<FormControl> controls = new List<FormControl>();
         private readonly List<FormDataSource> dataSources = new List<FormDataSource>();
-        private readonly Dictionary<string, DataMethod> dataMethods = new Dictionary<string, DataMethod>(StringComparer.OrdinalIgnoreCase);
+        // Registered display and edit methods: name -> data source whose class holds it (null: the form).
+        private readonly Dictionary<string, string> dataMethods = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private bool initialised, running, isClosed, isClosedOk;
-        private string implementation;
         public FormControl Focused;
-
-        internal sealed class DataMethod { public string Name; public string DataSource; }
 
         public virtual int handle() => 0;
         public virtual int kernelhandle() => 0;
@@ -40,7 +38,8 @@ namespace Dynamics.AX.Application
         public Args args() => formArgs as Args;
         public string name() => buildForm?.name() ?? "";
         public FormDesign design() => runDesign ??= new FormDesign(this);
-        public void RegisterXppILImplementation(string name) => implementation = name;
+        // The host finds the form's nested classes by name; the IL registration adds nothing to that.
+        public void RegisterXppILImplementation(string name) { }
 
         public virtual void __InitMember() { }
         public virtual void __InitDataMethods() { }
@@ -156,17 +155,17 @@ namespace Dynamics.AX.Application
 
         // Display and edit methods: on the data source's class when a data source is named, else on the form.
         public void addDisplayMethod(string name, int kind, int type, int extendedType, int tableId) =>
-            dataMethods[name] = new DataMethod { Name = name };
+            dataMethods[name] = null;
 
         public void addDisplayMethod(string name, int kind, int type, int extendedType, int tableId, string dataSource, bool isStatic) =>
-            dataMethods[name] = new DataMethod { Name = name, DataSource = dataSource };
+            dataMethods[name] = dataSource;
 
         internal object CallDataMethod(string name, string dataSourceName, bool set, object value, Common record = null)
         {
-            dataMethods.TryGetValue(name, out var registered);
-            var dsName = registered?.DataSource ?? dataSourceName;
+            var registered = dataMethods.TryGetValue(name, out var registeredDataSource);
+            var dsName = registeredDataSource ?? dataSourceName;
             var ds = dsName == null ? null : (FormDataSource)dataSource(dsName);
-            object target = registered != null && registered.DataSource == null ? this : (object)ds ?? this;
+            object target = registered && registeredDataSource == null ? this : (object)ds ?? this;
             var method = target.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase)
                 ?? throw new InvalidOperationException($"{target.GetType().Name} has no display method {name}.");
             var parameters = method.GetParameters();

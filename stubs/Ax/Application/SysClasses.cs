@@ -79,8 +79,7 @@ namespace Dynamics.AX.Application
         public string UserId = "";
 
         public static SysAADClientTable find(string clientId) =>
-            (SysAADClientTable)Session.Current.Table(typeof(SysAADClientTable)).Cast<SysAADClientTable>().FirstOrDefault(r => string.Equals(r.AADClientId, clientId, StringComparison.OrdinalIgnoreCase))?.Copy()
-            ?? new SysAADClientTable();
+            FindFirst<SysAADClientTable>(r => string.Equals(r.AADClientId, clientId, StringComparison.OrdinalIgnoreCase));
     }
 }
 

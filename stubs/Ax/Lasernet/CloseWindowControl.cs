@@ -55,12 +55,12 @@ namespace Dynamics.AX.Application
         }
 
         // When the form shows, each auto-closing button shows its seconds.
-        internal override void Running() => Show(0);
+        internal override void Running() => Show();
 
         internal override void Closed() => timer?.Dispose();
 
-        private readonly System.Collections.Generic.Dictionary<LACCloseWindowControlAction, int> elapsed = new System.Collections.Generic.Dictionary<LACCloseWindowControlAction, int>();
-        private readonly System.Collections.Generic.Dictionary<LACCloseWindowControlAction, string> captions = new System.Collections.Generic.Dictionary<LACCloseWindowControlAction, string>();
+        private int secondsElapsed;
+        private readonly Dictionary<LACCloseWindowControlAction, string> captions = new Dictionary<LACCloseWindowControlAction, string>();
 
         // One second has passed: every auto-closing button shows the seconds left; at zero the form closes.
         internal void Tick()
@@ -68,32 +68,30 @@ namespace Dynamics.AX.Application
             lock (session.Sync)
             {
                 if (formRun().closed() || !formRun().isRunning()) return;
-                Show(1);
+                secondsElapsed++;
+                Show();
             }
         }
 
-        private void Show(int secondsPassed)
+        private void Show()
         {
+            if (buttons == null) return;
+            var e = buttons.getEnumerator();
+            while (e.Movenext())
             {
-                if (buttons == null) return;
-                var e = buttons.getEnumerator();
-                while (e.Movenext())
+                var action = (LACCloseWindowControlAction)e.Current();
+                if (!action.parmAutoCloseEnabled()) continue;
+                var button = formRun().control(action.parmControlName()) as FormButtonControl;
+                if (!captions.ContainsKey(action)) captions[action] = button?.text() ?? "";
+                var left = action.parmAutoCloseAfter() - secondsElapsed;
+                if (left <= 0)
                 {
-                    var action = (LACCloseWindowControlAction)e.Current();
-                    if (!action.parmAutoCloseEnabled()) continue;
-                    var button = formRun().control(action.parmControlName()) as FormButtonControl;
-                    if (!captions.ContainsKey(action)) captions[action] = button?.text() ?? "";
-                    elapsed[action] = elapsed.GetValueOrDefault(action) + secondsPassed;
-                    var left = action.parmAutoCloseAfter() - elapsed[action];
-                    if (left <= 0)
-                    {
-                        timer?.Dispose();
-                        if (button != null) button.clicked(); else formRun().close();
-                        if (!formRun().closed()) formRun().close();
-                        return;
-                    }
-                    if (button != null && action.parmAutoCloseUpdateText()) button.text($"{captions[action]} ({left})");
+                    timer?.Dispose();
+                    button?.clicked();
+                    if (!formRun().closed()) formRun().close();
+                    return;
                 }
+                if (button != null && action.parmAutoCloseUpdateText()) button.text($"{captions[action]} ({left})");
             }
         }
     }

@@ -23,7 +23,7 @@ namespace Dynamics.AX.Application
         public string Ranges = "";
 
         public static LACReport find(string _reportName) =>
-            LasernetTables.First<LACReport>(r => string.Equals(r.ReportName, _reportName, StringComparison.OrdinalIgnoreCase));
+            Common.FindFirst<LACReport>(r => string.Equals(r.ReportName, _reportName, StringComparison.OrdinalIgnoreCase));
 
         public LACReportOrigin reportOrigin() => LACReportOrigin.construct(this);
 
@@ -106,7 +106,7 @@ namespace Dynamics.AX.Application
         public object[] DefaultRanges = new object[0];
 
         public static LACArchiveForms find(string _reportName, string _formName) =>
-            LasernetTables.First<LACArchiveForms>(a => string.Equals(a.ReportName, _reportName, StringComparison.OrdinalIgnoreCase)
+            Common.FindFirst<LACArchiveForms>(a => string.Equals(a.ReportName, _reportName, StringComparison.OrdinalIgnoreCase)
                 && string.Equals(a.FormName, _formName, StringComparison.OrdinalIgnoreCase));
 
         public object[] defaultQueryValueRangePack() => DefaultRanges ?? new object[0];
@@ -241,18 +241,6 @@ namespace Dynamics.AX.Application
             var field = Common.Field(_record.GetType(), fields[_symbol]).Name;
             if (_set) _record.SetFieldValue(field, _value);
             return _record.getFieldValue(field);
-        }
-    }
-
-    internal static class LasernetTables
-    {
-        // The first record of the table that matches, or an empty buffer.
-        internal static T First<T>(Func<T, bool> where) where T : Common, new()
-        {
-            var buffer = new T();
-            var found = Session.Current.Table(typeof(T)).Cast<T>().FirstOrDefault(where);
-            if (found != null) buffer.Loaded(found);
-            return buffer;
         }
     }
 }

@@ -112,6 +112,15 @@ namespace Microsoft.Dynamics.Ax.Xpp
             statement.Run();
         }
 
+        // The first record of the table that matches, or an empty buffer (what the stand-ins' find() methods return).
+        internal static T FindFirst<T>(Func<T, bool> where) where T : Common, new()
+        {
+            var buffer = new T();
+            var found = Session.Current.Table(typeof(T)).Cast<T>().FirstOrDefault(where);
+            if (found != null) buffer.Loaded(found);
+            return buffer;
+        }
+
         public object GetFieldValue(int fieldId) => fieldId == RecIdFieldId ? RecId : Field(GetType(), fieldId)?.GetValue(this);
         public object getFieldValue(string name) => FieldNamed(GetType(), name)?.GetValue(this);
         public void SetFieldValue(string name, object value)
