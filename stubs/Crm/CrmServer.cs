@@ -118,11 +118,22 @@ public class CrmServer : IDisposable
         }
     }
 
+    // Logs the request that this thread answers, once, before its answer is sent.
+    [ThreadStatic] static Action<int> logAnswer;
+
+    static void LogAnswer(int status)
+    {
+        var log = logAnswer;
+        logAnswer = null;
+        log?.Invoke(status);
+    }
+
     void Handle(HttpListenerContext ctx)
     {
         var req = ctx.Request;
         string path = "";
         int status;
+        logAnswer = s => Log?.Invoke($"{req.HttpMethod} /{path} {s}");
         try
         {
             path = RelativePath(req.Url);
@@ -132,8 +143,8 @@ public class CrmServer : IDisposable
         {
             status = TryWrite(ctx.Response, 500, new { error = new { code = "0x80040216", message = "Unexpected error: " + e.Message } });
         }
+        LogAnswer(status);
         try { ctx.Response.Close(); } catch { }
-        Log?.Invoke($"{req.HttpMethod} /{path} {status}");
     }
 
     string RelativePath(Uri url)
@@ -327,6 +338,7 @@ public class CrmServer : IDisposable
         res.StatusCode = status;
         res.ContentType = "application/json; charset=utf-8";
         res.ContentLength64 = bytes.Length;
+        LogAnswer(status);
         res.OutputStream.Write(bytes, 0, bytes.Length);
         return status;
     }

@@ -71,12 +71,19 @@ namespace LACCE.Tests
             return report;
         }
 
-        [Fact]
-        public void TheBoxRunsTheActiveReportOfTheRecordsEntity()
+        [Theory]
+        [InlineData(null, "Screen")]
+        [InlineData(101, "Lasernet screen")]
+        public void TheBoxRunsTheActiveReportOfTheRecordsEntity(int? predefinedDestination, string destination)
         {
             new LACReport { ReportName = "SalesInvoice" }.insert();
             EntityReport("quote", NoYes.No, NoYes.No);
             var active = EntityReport("quote", NoYes.Yes, NoYes.Yes);
+            if (predefinedDestination != null)
+            {
+                active.PredefinedDestination = new object[] { predefinedDestination };
+                active.update();
+            }
 
             var box = (DeepLinkBox)session.OpenUrl(Link("LACDeepLinkRelease", RecordQuery));
 
@@ -85,7 +92,7 @@ namespace LACCE.Tests
             Assert.Same(box.control("close"), box.Focused);
             var job = (LACReportJob)session.Table(typeof(LACReportJob)).Single();
             Assert.Contains("typename=quote", job.Parameters);
-            Assert.True(System.IO.File.Exists(job.OutputFile));
+            Assert.Contains("Destination: " + destination + "\n", System.IO.File.ReadAllText(job.OutputFile));
             var parms = session.Table(typeof(LACCRMEntityReportParms)).Cast<LACCRMEntityReportParms>().ToList();
             Assert.All(parms, p => Assert.Equal(active.RecId, p.EntityReportRecId));
             Assert.Equal(6, parms.Count);

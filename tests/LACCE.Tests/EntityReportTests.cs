@@ -52,7 +52,12 @@ namespace LACCE.Tests
 
             Assert.False(Enabled(form, "LACCRMEntityReport_Recording"));
             Assert.Throws<InvalidOperationException>(() => form.control("LACCRMEntityReport_Recording").Click());
-            Assert.All(new[] { "LACCRMEntityReport_SendEmailFromCRM", "RegardingGroup", "LACCRMEntityReport_CRMConnectionId" }, c => Assert.False(Enabled(form, c)));
+            Assert.All(new[] { "LACCRMEntityReport_SendEmailFromCRM", "RegardingGroup", "RegardingPropertyName", "LACCRMEntityReport_CRMConnectionId" }, c => Assert.False(Enabled(form, c)));
+            Assert.Throws<InvalidOperationException>(() => form.control("LACCRMEntityReport_CRMConnectionId").Set("CRM"));
+            Assert.Throws<InvalidOperationException>(() => form.control("LACCRMEntityReport_CRMConnectionId").Lookup());
+            Assert.Throws<InvalidOperationException>(() => form.control("LACCRMEntityReport_SendEmailFromCRM").Set("yes"));
+            Assert.Throws<InvalidOperationException>(() => form.control("RegardingPropertyName").Set("accountid"));
+            Assert.Equal(("", NoYes.No, ""), (Current(form).CRMConnectionId, Current(form).SendEmailFromCRM, Current(form).RegardingPropertyName));
             Assert.Equal("image DarkGraySquare", Text(form, "RecordingImage"));
 
             form.control("LACCRMEntityReport_Active").Click();
@@ -62,7 +67,11 @@ namespace LACCE.Tests
             Assert.Equal(NoYes.Yes, Current(form).Recording);
             Assert.False(Enabled(form, "ShowAllParameters"));
             Assert.Equal("image RedSquare (Recording parameters)", Text(form, "RecordingImage"));
-            Assert.All(new[] { "LACCRMEntityReport_SendEmailFromCRM", "RegardingGroup", "LACCRMEntityReport_CRMConnectionId" }, c => Assert.True(Enabled(form, c)));
+            Assert.All(new[] { "LACCRMEntityReport_SendEmailFromCRM", "RegardingGroup", "RegardingPropertyName", "LACCRMEntityReport_CRMConnectionId" }, c => Assert.True(Enabled(form, c)));
+            form.control("LACCRMEntityReport_CRMConnectionId").Set("CRM");
+            form.control("LACCRMEntityReport_SendEmailFromCRM").Set("yes");
+            form.control("RegardingPropertyName").Set("accountid");
+            Assert.Equal(("CRM", NoYes.Yes, "accountid"), (Current(form).CRMConnectionId, Current(form).SendEmailFromCRM, Current(form).RegardingPropertyName));
 
             form.control("LACCRMEntityReport_Active").Click();
             Assert.False(Enabled(form, "LACCRMEntityReport_Recording"));
@@ -90,6 +99,7 @@ namespace LACCE.Tests
         {
             var form = Open();
             Ds(form).create();
+            form.control("LACCRMEntityReport_RegisterEmailInCRM").Click();
             form.control("RegardingPropertyName").Set("accountid");
             form.control("RegardingPropertyValue").Set("%InvoiceAccount%");
             form.control("DocumentFolderCtrl").Set("Invoices");
@@ -191,6 +201,20 @@ namespace LACCE.Tests
             user.Answers.Enqueue("Cancel");
             form.control("PredefinedDestination").Click();
             Assert.Contains("(now: Lasernet)", user.Questions.Last());
+        }
+
+        [Fact]
+        public void AReportThatDoesNotExistIsNamedAndItsDestinationShownByName()
+        {
+            Insert<EntityReport>(r => { r.EntityName = "account"; r.ReportName = "NoSuchReport"; r.PredefinedDestination = new object[] { (int)Lasernet.LACScreen }; });
+            var form = Open();
+
+            form.control("QueryDefaultsBtn").Click();
+            user.Answers.Enqueue("Cancel");
+            form.control("PredefinedDestination").Click();
+
+            Assert.Equal("Report 'NoSuchReport' does not exist.", Infolog(Info.ErrorType).Single());
+            Assert.Contains("(now: Lasernet screen)", user.Questions.Last());
         }
 
         [Fact]

@@ -104,6 +104,12 @@ namespace LACCE.Tests
             form.control("Grid_AXClientId").Set("44444444-4444-4444-4444-444444444444");
             Assert.True(aad.IsClientIdRegInAX("44444444-4444-4444-4444-444444444444"));
             Assert.Equal("Do you want to register the new AX client id in AX?", user.Questions.Last());
+
+            ds.write();
+            ds.create();
+            user.Answers.Enqueue("No");
+            form.control("Grid_AXClientId").Set("55555555-5555-5555-5555-555555555555");
+            Assert.Equal("Do you want to register the new AX client id in AX?", user.Questions.Last());
         }
 
         [Fact]

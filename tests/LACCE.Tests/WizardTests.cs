@@ -29,12 +29,12 @@ namespace LACCE.Tests
         private static string Page(FormRun form) => ((FormTabControl)form.control("wizardTab")).Children.Single(p => p.visible()).name();
         private static bool NextEnabled(FormRun form) => form.control("NextButton").enabled();
 
-        private void FillAppRegistrations(FormRun form, string secret = "secret")
+        private void FillAppRegistrations(FormRun form, string secret = "secret", bool axShown = true)
         {
             form.control("crmClientId").Set(CrmClientId);
             form.control("crmClientSecret").Set(secret);
             form.control("LACCRMSetup_CRMAuthorityUrl").Set(crm.Authority);
-            form.control("axClientId").Set(AxClientId);
+            if (axShown) form.control("axClientId").Set(AxClientId);
         }
 
         private void FillInstance(FormRun form, string name = "Contoso")
@@ -96,7 +96,8 @@ namespace LACCE.Tests
                 Assert.False(form.control("axAppRegGroup").visible());
                 Assert.False(form.control("consentAXBtn").visible());
                 Assert.True(form.control("FormGroupControl1_AXURLT").visible());
-                FillAppRegistrations(form);
+                FillAppRegistrations(form, axShown: false);
+                Assert.Throws<InvalidOperationException>(() => form.control("axClientId").Set(AxClientId));
                 form.control("NextButton").Click();
                 form.control("NextButton").Click();
                 FillInstance(form);
@@ -140,8 +141,11 @@ namespace LACCE.Tests
             });
 
             Assert.Single(user.Questions);
-            Assert.Equal(2, crmRequests.Count(r => r.Contains("oauth2/token")));
-            Assert.Single(crmRequests, r => r.Contains("RetrieveVersion"));
+            lock (crmRequests)
+            {
+                Assert.Equal(2, crmRequests.Count(r => r.Contains("oauth2/token")));
+                Assert.Single(crmRequests, r => r.Contains("RetrieveVersion"));
+            }
         }
 
         [Fact]
@@ -150,6 +154,11 @@ namespace LACCE.Tests
             new SetupTable { Name = "Contoso" }.insert();
             RunWizard(form =>
             {
+                form.control("NextButton").Click();
+                form.control("NextButton").Click();
+                FillAppRegistrations(form);
+                form.control("NextButton").Click();
+                form.control("NextButton").Click();
                 form.control("FormGroupControl1_NameT").Set("Contoso");
                 Assert.Equal("", ((SetupTable)((FormDataSource)form.dataSource("LACCRMSetup")).cursor()).Name);
             });

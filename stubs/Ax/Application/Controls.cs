@@ -58,8 +58,13 @@ namespace Dynamics.AX.Application
         // What a user can click: enabled, and shown (its groups and tab page too).
         public bool Available() => enabled() && Shown();
         private bool Shown() => isVisible && (parent == null || parent.Shown());
+        // What a user can type into, click or look up: shown and enabled, its groups included.
+        protected void MustBeAvailable()
+        {
+            if (!Available()) throw new InvalidOperationException($"{name()} is not available.");
+        }
         public bool visible(bool value) => isVisible = value;
-        public bool enabled() => isEnabled && (DataField == null || BoundDataSource?.FieldObject(DataField).enabled() != false);
+        public bool enabled() => isEnabled && (parent == null || parent.enabled()) && (DataField == null || BoundDataSource?.FieldObject(DataField).enabled() != false);
         public bool enabled(bool value) => isEnabled = value;
         public bool allowEdit() => isEnabled;
         public bool allowEdit(bool value) => isEnabled = value;
@@ -218,6 +223,7 @@ namespace Dynamics.AX.Application
 
         public override void Set(string value)
         {
+            MustBeAvailable();
             pending = value;
             modified();
         }
@@ -234,6 +240,7 @@ namespace Dynamics.AX.Application
 
         public override void Lookup()
         {
+            MustBeAvailable();
             if (GetType().GetMethod(nameof(lookup)).DeclaringType == typeof(FormStringControl)) throw new InvalidOperationException($"{name()} has no lookup.");
             lookup();
         }
@@ -263,7 +270,7 @@ namespace Dynamics.AX.Application
         // A click toggles the box, then clicked() and modified() run as in D365.
         public override void Click()
         {
-            if (!Available()) throw new InvalidOperationException($"{name()} is not available.");
+            MustBeAvailable();
             checkedValue = value() == 0 ? 1 : 0;
             changed = true;
             clicked();
@@ -272,6 +279,7 @@ namespace Dynamics.AX.Application
 
         public override void Set(string text)
         {
+            MustBeAvailable();
             checkedValue = (bool)Common.Convert(text, typeof(bool)) ? 1 : 0;
             changed = true;
             modified();
@@ -305,7 +313,7 @@ namespace Dynamics.AX.Application
 
         public override void Click()
         {
-            if (!Available()) throw new InvalidOperationException($"{name()} is not available.");
+            MustBeAvailable();
             if (Prop("ToggleButton") == "Yes") toggle = toggle == 0 ? 1 : 0;
             clicked();
         }

@@ -219,8 +219,6 @@ namespace Dynamics.AX.Application
             Ranges.Add(range);
             return range;
         }
-        public int rangeCount() => Ranges.Count;
-        public QueryBuildRange range(int index) => Ranges[index - 1];
 
         // The records of the table that meet every range.
         internal IEnumerable<Common> Records()

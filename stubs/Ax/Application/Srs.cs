@@ -40,6 +40,16 @@ namespace Dynamics.AX.Application
         }
 
         partial void extendDestinations(Dictionary<SRSPrintMediumType, string> destinations);
+
+        // The name of a destination, the models' destinations included, whichever destinations a dialog offers.
+        internal static string DestinationName(SRSPrintMediumType medium)
+        {
+            var names = Enum.GetValues<SRSPrintMediumType>().ToDictionary(m => m, m => m.ToString());
+            nameDestinations(names);
+            return names.TryGetValue(medium, out var name) ? name : ((int)medium).ToString();
+        }
+
+        static partial void nameDestinations(Dictionary<SRSPrintMediumType, string> names);
     }
 
     public class SrsReportRunUtil : XppObjectBase
@@ -48,8 +58,7 @@ namespace Dynamics.AX.Application
         public static bool showSettingsDialog(SrsPrintDestinationSettings settings)
         {
             var destinations = settings.Destinations();
-            var now = destinations.TryGetValue(settings.printMediumType(), out var name) ? name : settings.printMediumType().ToString();
-            var answer = Session.Current.Ui.Ask($"Print destination (now: {now})", destinations.Values.Append("Cancel").ToList());
+            var answer = Session.Current.Ui.Ask($"Print destination (now: {SrsPrintDestinationSettings.DestinationName(settings.printMediumType())})", destinations.Values.Append("Cancel").ToList());
             var chosen = destinations.FirstOrDefault(d => string.Equals(d.Value, answer, StringComparison.OrdinalIgnoreCase));
             if (chosen.Value == null) return false;
             settings.printMediumType(chosen.Key);

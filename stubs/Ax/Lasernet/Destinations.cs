@@ -41,8 +41,14 @@ namespace Dynamics.AX.Application
         {
             if (lacSettings == null || lacSettings.enabled() == NoYes.No) return;
             if (lacSettings.onlyLaserNetDestinations() == NoYes.Yes) destinations.Clear();
-            destinations[ExtensibleEnumValues.SRSPrintMediumType_LACExtension_Values.LAC] = "Lasernet";
-            destinations[ExtensibleEnumValues.SRSPrintMediumType_LACExtension_Values.LACScreen] = "Lasernet screen";
+            foreach (var medium in new[] { ExtensibleEnumValues.SRSPrintMediumType_LACExtension_Values.LAC, ExtensibleEnumValues.SRSPrintMediumType_LACExtension_Values.LACScreen })
+                destinations[medium] = DestinationName(medium);
+        }
+
+        static partial void nameDestinations(Dictionary<SRSPrintMediumType, string> names)
+        {
+            names[ExtensibleEnumValues.SRSPrintMediumType_LACExtension_Values.LAC] = "Lasernet";
+            names[ExtensibleEnumValues.SRSPrintMediumType_LACExtension_Values.LACScreen] = "Lasernet screen";
         }
     }
 

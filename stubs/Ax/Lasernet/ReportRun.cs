@@ -39,7 +39,7 @@ namespace Dynamics.AX.Application
             var job = new LACReportJob
             {
                 ReportName = report.ReportName,
-                Destination = printSettings.Destinations()[printSettings.printMediumType()],
+                Destination = SrsPrintDestinationSettings.DestinationName(printSettings.printMediumType()),
                 Parameters = string.Join("&", parameters.Items.Select(p => $"{p.Key}={p.Value}"))
             };
             job.insert();

@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using LACCE.Stubs.Ax;
 using Microsoft.Dynamics.Ax.Xpp;
 
@@ -22,8 +23,15 @@ namespace Dynamics.AX.Application
         // The report's parameters (origin Report) or its query's range fields as Table.Field (origin Class), comma-separated.
         public string Ranges = "";
 
-        public static LACReport find(string _reportName) =>
-            Common.FindFirst<LACReport>(r => string.Equals(r.ReportName, _reportName, StringComparison.OrdinalIgnoreCase));
+        // The name find() was asked for (not a field): what an empty record names when there is no such report.
+        internal string NameAsked = "";
+
+        public static LACReport find(string _reportName)
+        {
+            var report = Common.FindFirst<LACReport>(r => string.Equals(r.ReportName, _reportName, StringComparison.OrdinalIgnoreCase));
+            report.NameAsked = _reportName ?? "";
+            return report;
+        }
 
         public LACReportOrigin reportOrigin() => LACReportOrigin.construct(this);
 
@@ -56,7 +64,7 @@ namespace Dynamics.AX.Application
         // which is created for the report (no form) when there is none yet.
         public void reportParameter_promptDefaultRanges(LACArchiveForms _archiveForms, Map _defaultRanges)
         {
-            if (report.RecId == 0) { Global.error($"Report '{report.ReportName}' does not exist."); return; }
+            if (report.RecId == 0) { Global.error($"Report '{report.NameAsked}' does not exist."); return; }
             var values = new List<object>();
             foreach (var name in rangeNames())
             {
@@ -171,11 +179,12 @@ namespace Dynamics.AX.Application
     {
         private FormGroupControl group;
         private Query query;
+        private string rangesPackMethod;
         private LACIDataSourcePreview source;
 
-        // _rangesPackMethod: the caller's method that packs the ranges; the query carries them already.
+        // _rangesPackMethod: the method of the group's form that packs the ranges ([name, value] pairs) of the query's tables.
         public static LACRangesPreviewBase newPreview(Query _query, FormGroupControl _group, string _rangesPackMethod) =>
-            new LACRangesPreviewBase { query = _query, group = _group };
+            new LACRangesPreviewBase { query = _query, group = _group, rangesPackMethod = _rangesPackMethod };
 
         public static LACRangesPreviewBase newPreview(LACIDataSourcePreview _source, FormGroupControl _group) =>
             new LACRangesPreviewBase { source = _source, group = _group };
@@ -185,12 +194,15 @@ namespace Dynamics.AX.Application
             var lines = new List<string>();
             if (query != null)
             {
-                for (var i = 1; i <= query.dataSourceCount(); i++)
+                var form = group.formRun();
+                var pack = (object[])form.GetType().GetMethod(rangesPackMethod, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase)
+                    .Invoke(form, new object[0]);
+                var tables = Enumerable.Range(1, query.dataSourceCount()).Select(i => TableIds.TableType(query.dataSourceNo(i).table()).Name).ToList();
+                foreach (object[] pair in pack)
                 {
-                    var ds = query.dataSourceNo(i);
-                    var table = TableIds.TableType(ds.table());
-                    for (var r = 1; r <= ds.rangeCount(); r++)
-                        if (ds.range(r).value().Length > 0) lines.Add($"{table.Name}.{Common.Field(table, ds.range(r).field())?.Name} = {ds.range(r).value()}");
+                    var name = CastHelper.ObjectToString(pair[0]);
+                    var value = CastHelper.ObjectToString(pair[1]);
+                    if (value.Length > 0 && tables.Contains(name.Split('.')[0], StringComparer.OrdinalIgnoreCase)) lines.Add($"{name} = {value}");
                 }
             }
             else

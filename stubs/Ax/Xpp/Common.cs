@@ -65,6 +65,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         {
             foreach (var field in Fields(GetType())) field.SetValue(this, DefaultOf(field.FieldType));
             RecId = 0;
+            origRecord = null;
         }
 
         public void SetNullCursor() => Clear();
