@@ -160,13 +160,17 @@ namespace Dynamics.AX.Application
         public void addDisplayMethod(string name, int kind, int type, int extendedType, int tableId, string dataSource, bool isStatic) =>
             dataMethods[name] = dataSource;
 
+        // An X++ method of a form or data source by its name: any case, any access.
+        internal static MethodInfo MethodNamed(object target, string name) =>
+            target.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase);
+
         internal object CallDataMethod(string name, string dataSourceName, bool set, object value, Common record = null)
         {
             var registered = dataMethods.TryGetValue(name, out var registeredDataSource);
             var dsName = registeredDataSource ?? dataSourceName;
             var ds = dsName == null ? null : (FormDataSource)dataSource(dsName);
             object target = registered && registeredDataSource == null ? this : (object)ds ?? this;
-            var method = target.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase)
+            var method = MethodNamed(target, name)
                 ?? throw new InvalidOperationException($"{target.GetType().Name} has no display method {name}.");
             var parameters = method.GetParameters();
             object[] arguments = parameters.Length switch

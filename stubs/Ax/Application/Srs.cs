@@ -34,7 +34,7 @@ namespace Dynamics.AX.Application
         // The destinations the settings dialog offers, by name.
         internal Dictionary<SRSPrintMediumType, string> Destinations()
         {
-            var destinations = Enum.GetValues<SRSPrintMediumType>().ToDictionary(m => m, m => m.ToString());
+            var destinations = Enum.GetValues<SRSPrintMediumType>().ToDictionary(m => m, DestinationName);
             extendDestinations(destinations);
             return destinations;
         }

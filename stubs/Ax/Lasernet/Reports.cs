@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using LACCE.Stubs.Ax;
 using Microsoft.Dynamics.Ax.Xpp;
 
@@ -195,8 +194,7 @@ namespace Dynamics.AX.Application
             if (query != null)
             {
                 var form = group.formRun();
-                var pack = (object[])form.GetType().GetMethod(rangesPackMethod, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase)
-                    .Invoke(form, new object[0]);
+                var pack = (object[])FormRun.MethodNamed(form, rangesPackMethod).Invoke(form, new object[0]);
                 var tables = Enumerable.Range(1, query.dataSourceCount()).Select(i => TableIds.TableType(query.dataSourceNo(i).table()).Name).ToList();
                 foreach (object[] pair in pack)
                 {
