@@ -1,4 +1,4 @@
-// Stand-in for the Dynamics 365 CE Web API, the global discovery service and Azure AD's token endpoint:
+// Stand-in for the Dynamics 365 CE Web API, the global discovery service and Azure AD's sign-in and token endpoints:
 // one tenant, one CRM instance (this server) and the app registrations given at start, served on a loopback address.
 // Tokens are really issued and checked; imported solutions are really unzipped and their manifest read.
 using System.Collections.Concurrent;
@@ -161,14 +161,15 @@ public class CrmServer : IDisposable
         var res = ctx.Response;
         var segs = path.Split('/');
 
-        // Azure AD token endpoint: {tenant}/oauth2/token (v1) or {tenant}/oauth2/v2.0/token (v2)
+        // Azure AD token endpoint: {tenant}/oauth2/token (v1) or {tenant}/oauth2/v2.0/token (v2); sign-in: {tenant}/oauth2/authorize
         var rest = segs.Length > 1 ? string.Join('/', segs.Skip(1)).ToLowerInvariant() : "";
-        if (rest is "oauth2/token" or "oauth2/v2.0/token")
+        var signIn = rest == "oauth2/authorize";
+        if (signIn || rest is "oauth2/token" or "oauth2/v2.0/token")
         {
-            if (method != "POST") return Write(res, 405, new { error = "invalid_request", error_description = "The token endpoint only accepts POST." });
+            if (method != (signIn ? "GET" : "POST")) return Write(res, 405, new { error = "invalid_request", error_description = $"The endpoint only accepts {(signIn ? "GET" : "POST")}." });
             if (!string.Equals(segs[0], Tenant, StringComparison.OrdinalIgnoreCase))
                 return Write(res, 400, new { error = "invalid_tenant", error_description = $"Tenant '{segs[0]}' not found." });
-            return Token(ctx);
+            return signIn ? Authorize(ctx) : Token(ctx);
         }
 
         var lower = path.ToLowerInvariant();
@@ -204,24 +205,44 @@ public class CrmServer : IDisposable
         return NotFound(res, path);
     }
 
+    // The user's sign-in in the browser (implicit grant): the user is taken as signed in to the tenant, and is sent
+    // back to the reply address with the token in its fragment.
+    int Authorize(HttpListenerContext ctx)
+    {
+        var query = ctx.Request.QueryString;
+        string clientId = query["client_id"] ?? "", replyUrl = query["redirect_uri"];
+        if (query["response_type"] != "token" || string.IsNullOrEmpty(replyUrl))
+            return Write(ctx.Response, 400, new { error = "invalid_request", error_description = "Only response_type=token with a redirect_uri is supported." });
+        if (!apps.ContainsKey(clientId))
+            return Write(ctx.Response, 400, new { error = "unauthorized_client", error_description = $"Application '{clientId}' was not found in tenant '{Tenant}'." });
+        ctx.Response.StatusCode = 302;
+        ctx.Response.RedirectLocation = $"{replyUrl}#access_token={Issue(clientId)}&token_type=Bearer&expires_in={TokenLifetimeSeconds}";
+        return 302;
+    }
+
+    string Issue(string clientId)
+    {
+        var token = Guid.NewGuid().ToString("N") + Guid.NewGuid().ToString("N");
+        tokens[token] = (clientId, DateTime.UtcNow.AddSeconds(TokenLifetimeSeconds));
+        return token;
+    }
+
     int Token(HttpListenerContext ctx)
     {
         var form = HttpUtility.ParseQueryString(ReadBody(ctx.Request));
         string grant = form["grant_type"], clientId = form["client_id"] ?? "";
-        if (grant != "client_credentials" && grant != "interactive")
+        if (grant != "client_credentials")
             return Write(ctx.Response, 400, new { error = "unsupported_grant_type", error_description = $"Grant type '{grant}' is not supported." });
         if (!apps.TryGetValue(clientId, out var secret))
             return Write(ctx.Response, 401, new { error = "invalid_client", error_description = $"Application '{clientId}' was not found in tenant '{Tenant}'." });
-        if (grant == "client_credentials" && form["client_secret"] != secret)
+        if (form["client_secret"] != secret)
             return Write(ctx.Response, 401, new { error = "invalid_client", error_description = "Invalid client secret provided." });
 
         var resource = form["resource"];
         if (resource == null && form["scope"] is string scope)
             resource = scope.Split(' ', StringSplitOptions.RemoveEmptyEntries).FirstOrDefault() is string s && s.EndsWith("/.default", StringComparison.OrdinalIgnoreCase)
                 ? s.Substring(0, s.Length - "/.default".Length) : scope;
-        var token = Guid.NewGuid().ToString("N") + Guid.NewGuid().ToString("N");
-        tokens[token] = (clientId, DateTime.UtcNow.AddSeconds(TokenLifetimeSeconds));
-        return Write(ctx.Response, 200, new { token_type = "Bearer", expires_in = TokenLifetimeSeconds, access_token = token, resource = resource ?? "" });
+        return Write(ctx.Response, 200, new { token_type = "Bearer", expires_in = TokenLifetimeSeconds, access_token = Issue(clientId), resource = resource ?? "" });
     }
 
     bool Authorised(HttpListenerRequest req)

@@ -48,6 +48,7 @@ internal static class Program
         server.Start();
         Console.WriteLine($"CRM stand-in serving {server.BaseAddress}");
         Console.WriteLine($"  authority:     {server.Authority}");
+        Console.WriteLine($"  sign-in:       {server.Authority}/oauth2/authorize");
         Console.WriteLine($"  token (v1):    {server.Authority}/oauth2/token");
         Console.WriteLine($"  token (v2):    {server.Authority}/oauth2/v2.0/token");
         Console.WriteLine($"  discovery URL: {server.DiscoveryUrl}");

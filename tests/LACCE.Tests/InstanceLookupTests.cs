@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dynamics.AX.Application;
+using LACCE.Stubs.Ax;
 using LACCE.Stubs.Crm;
 using Microsoft.Dynamics.Ax.Xpp;
 using Xunit;
@@ -75,6 +76,23 @@ namespace LACCE.Tests
 
             Assert.True(form.closedOk());
             Assert.Equal("contoso", ((LACCRMInstancesTmp)args.record()).UniqueName);
+        }
+
+        [Fact]
+        public void AUsersSignInIsKeptForThatUserAlone()
+        {
+            var signIns = new List<string>();
+            crm.Log = line => { lock (signIns) if (line.Contains("oauth2/authorize 302")) signIns.Add(line); };
+            Open(Contract()).control("fetchCRMInstances").Click();
+            Open(Contract()).control("fetchCRMInstances").Click();
+            lock (signIns) Assert.Single(signIns);
+
+            Session.Current = new Session { UI = user, UserId = "Bob" };
+            var bobs = Open(Contract());
+            bobs.control("fetchCRMInstances").Click();
+
+            lock (signIns) Assert.Equal(2, signIns.Count);
+            Assert.Single(Instances(bobs).Records);
         }
 
         [Fact]

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
+using System.Web;
+using Microsoft.Dynamics.Client.ServerForm.Contexts;
 using Microsoft.Dynamics.Ax.Xpp;
 
 namespace Dynamics.AX.Application
@@ -26,9 +28,11 @@ namespace Dynamics.AX.Application
     [FormControlAttribute("LACCRMAutoDiscoveryControl", "", "LACBuildCRMAutoDiscoverCtrl")]
     public class LACCRMAutoDiscoveryControl : FormTemplateControl
     {
-        // Tokens already had, per sign-in (authority, tenant, client id, resource), as the user's browser keeps them.
+        // Tokens already had, per user and sign-in (authority, tenant, client id, resource), as each user's browser keeps them.
         private static readonly Dictionary<string, string> tokenCache = new Dictionary<string, string>();
         private static readonly HttpClient http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+        // The sign-in answers with a redirect to the reply address; it is read, not followed.
+        private static readonly HttpClient signInHttp = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { Timeout = TimeSpan.FromSeconds(30) };
 
         private List buttons;
 
@@ -144,11 +148,12 @@ namespace Dynamics.AX.Application
             return null;
         }
 
-        // The user's sign-in at <authority instance URL>/<tenant> for the resource; no password is asked here.
+        // The user's sign-in at <authority instance URL>/<tenant> for the resource (implicit grant): the authority sends
+        // the user back to this Finance and Operations address with the token in the fragment; no password is asked here.
         private string signIn(LACCRMAutoDiscoveryDataContract _contract)
         {
             string authority = _contract.parmAuthorityInstanceURL().TrimEnd('/') + "/" + _contract.parmTenant();
-            string cacheKey = authority + "|" + _contract.parmAADClientId() + "|" + _contract.parmAPIAuthURL();
+            string cacheKey = PredefinedFunctions.curuserid() + "|" + authority + "|" + _contract.parmAADClientId() + "|" + _contract.parmAPIAuthURL();
 
             if (_contract.parmClearCacheFirst())
             {
@@ -159,20 +164,22 @@ namespace Dynamics.AX.Application
                 return cached;
             }
 
-            FormUrlEncodedContent content = new FormUrlEncodedContent(new Dictionary<string, string>
+            string query = new FormUrlEncodedContent(new Dictionary<string, string>
             {
-                ["grant_type"] = "interactive",
+                ["response_type"] = "token",
                 ["client_id"] = _contract.parmAADClientId(),
-                ["resource"] = _contract.parmAPIAuthURL()
-            });
-            using HttpResponseMessage response = http.PostAsync(authority + "/oauth2/token", content).GetAwaiter().GetResult();
+                ["resource"] = _contract.parmAPIAuthURL(),
+                ["redirect_uri"] = SessionContext.Current.RequestUrl.GetLeftPart(UriPartial.Authority) + "/"
+            }).ReadAsStringAsync().GetAwaiter().GetResult();
+            using HttpResponseMessage response = signInHttp.GetAsync(authority + "/oauth2/authorize?" + query).GetAwaiter().GetResult();
             string body = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
-            if (!response.IsSuccessStatusCode)
+            Uri replyUrl = response.Headers.Location;
+            string token = replyUrl != null && replyUrl.IsAbsoluteUri ? HttpUtility.ParseQueryString(replyUrl.Fragment.TrimStart('#'))["access_token"] : null;
+            if (token == null)
             {
-                throw new InvalidOperationException(PredefinedFunctions.strfmt("%1 %2", (int)response.StatusCode, body));
+                throw new InvalidOperationException(PredefinedFunctions.strfmt("%1 %2", (int)response.StatusCode, replyUrl?.ToString() ?? body));
             }
 
-            string token = System.Text.Json.JsonDocument.Parse(body).RootElement.GetProperty("access_token").GetString();
             tokenCache[cacheKey] = token;
             return token;
         }

@@ -121,7 +121,7 @@ namespace Dynamics.AX.Application.Forms {
                 }
             }
 
-            return false;
+            return true;
         }
         
         public void setText(string _text)

@@ -37,6 +37,7 @@ namespace LACCE.Stubs.Ax
 
         public string BaseUrl = "https://lacce.operations.dynamics.com/";
         public string Company = "usmf";
+        public string UserId = "Admin";
         public string Tenant = "contoso.onmicrosoft.com";
         public string DownloadFolder = Path.Combine(Path.GetTempPath(), "lacce-downloads");
         public bool SystemAdministrator = true;

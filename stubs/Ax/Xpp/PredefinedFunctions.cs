@@ -72,6 +72,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static object qpeek(object[] container, int index) => container != null && index >= 1 && index <= container.Length ? container[index - 1] : null;
 
         public static string curext() => Session.Current.Company;
+        public static string curuserid() => Session.Current.UserId;
         public static string getcurrenttenant() => Session.Current.Tenant;
         public static int sessionid() => Session.Current.SessionId;
 
