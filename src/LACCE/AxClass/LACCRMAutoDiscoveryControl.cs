@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
@@ -28,8 +29,9 @@ namespace Dynamics.AX.Application
     [FormControlAttribute("LACCRMAutoDiscoveryControl", "", "LACBuildCRMAutoDiscoverCtrl")]
     public class LACCRMAutoDiscoveryControl : FormTemplateControl
     {
-        // Tokens already had, per user and sign-in (authority, tenant, client id, resource), as each user's browser keeps them.
-        private static readonly Dictionary<string, string> tokenCache = new Dictionary<string, string>();
+        // Tokens already had and when they expire, per user and sign-in (authority, tenant, client id, resource), as each
+        // user's browser keeps them; the users of this server share the dictionary, so it is used under its lock.
+        private static readonly Dictionary<string, (string token, DateTime expires)> tokenCache = new Dictionary<string, (string token, DateTime expires)>();
         private static readonly HttpClient http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
         // The sign-in answers with a redirect to the reply address; it is read, not followed.
         private static readonly HttpClient signInHttp = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { Timeout = TimeSpan.FromSeconds(30) };
@@ -155,13 +157,16 @@ namespace Dynamics.AX.Application
             string authority = _contract.parmAuthorityInstanceURL().TrimEnd('/') + "/" + _contract.parmTenant();
             string cacheKey = PredefinedFunctions.curuserid() + "|" + authority + "|" + _contract.parmAADClientId() + "|" + _contract.parmAPIAuthURL();
 
-            if (_contract.parmClearCacheFirst())
+            lock (tokenCache)
             {
-                tokenCache.Remove(cacheKey);
-            }
-            if (tokenCache.TryGetValue(cacheKey, out string cached))
-            {
-                return cached;
+                if (_contract.parmClearCacheFirst())
+                {
+                    tokenCache.Remove(cacheKey);
+                }
+                if (tokenCache.TryGetValue(cacheKey, out var cached) && cached.expires > DateTime.UtcNow)
+                {
+                    return cached.token;
+                }
             }
 
             string query = new FormUrlEncodedContent(new Dictionary<string, string>
@@ -174,13 +179,17 @@ namespace Dynamics.AX.Application
             using HttpResponseMessage response = signInHttp.GetAsync(authority + "/oauth2/authorize?" + query).GetAwaiter().GetResult();
             string body = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
             Uri replyUrl = response.Headers.Location;
-            string token = replyUrl != null && replyUrl.IsAbsoluteUri ? HttpUtility.ParseQueryString(replyUrl.Fragment.TrimStart('#'))["access_token"] : null;
+            NameValueCollection answer = HttpUtility.ParseQueryString(replyUrl != null && replyUrl.IsAbsoluteUri ? replyUrl.Fragment.TrimStart('#') : "");
+            string token = answer["access_token"];
             if (token == null)
             {
                 throw new InvalidOperationException(PredefinedFunctions.strfmt("%1 %2", (int)response.StatusCode, replyUrl?.ToString() ?? body));
             }
 
-            tokenCache[cacheKey] = token;
+            lock (tokenCache)
+            {
+                tokenCache[cacheKey] = (token, DateTime.UtcNow.AddSeconds(int.TryParse(answer["expires_in"], out int seconds) ? seconds : 0));
+            }
             return token;
         }
     }
