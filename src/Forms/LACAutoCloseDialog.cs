@@ -13,17 +13,17 @@ namespace Dynamics.AX.Application.Forms
     public class LACAutoCloseDialog : FormRun
     {
         [ DebuggerBrowsable(DebuggerBrowsableState.Never) ]
-        public static readonly int co;
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate cp;
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate cq;
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate cr;
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate cs;
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate ct;
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate cu;
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate cv;
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate cw;
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate cx;
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate cy;
+        public static readonly int classId;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate initPreHandler;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate initPostHandler;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate setupAutoClosePreHandler;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate setupAutoClosePostHandler;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate setTypePreHandler;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate setTypePostHandler;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate initMemberPreHandler;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate initMemberPostHandler;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate initDataMethodsPreHandler;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate initDataMethodsPostHandler;
         public FormWindowControl icon;
         public FormStaticTextControl ContentStaticText;
         public LACCloseWindowControl LACCloseWindowControl1;
@@ -46,12 +46,12 @@ namespace Dynamics.AX.Application.Forms
 
         public override int handle()
         {
-            return co;
+            return classId;
         }
 
         public override int kernelhandle()
         {
-            return co;
+            return classId;
         }
 
         [System.CodeDom.Compiler.GeneratedCode("xppc", "7.0.0.0")]
@@ -59,7 +59,7 @@ namespace Dynamics.AX.Application.Forms
         {
             try
             {
-                co = PredefinedFunctions.ClassName2Id("FormRun");
+                classId = PredefinedFunctions.ClassName2Id("FormRun");
             }
             catch (Exception exception)
             {
@@ -69,14 +69,14 @@ namespace Dynamics.AX.Application.Forms
 
         public class LACAutoCloseDialogCoCHelper
         {
-            public static List<l> initList = new List<l>();
+            public static List<init_Delegate> initList = new List<init_Delegate>();
             public static List<Type> initTypeList = new List<Type>();
-            public static List<m> SetupAutoCloseList = new List<m>();
+            public static List<SetupAutoClose_Delegate> SetupAutoCloseList = new List<SetupAutoClose_Delegate>();
             public static List<Type> SetupAutoCloseTypeList = new List<Type>();
-            public static List<n> SetTypeList = new List<n>();
+            public static List<SetType_Delegate> SetTypeList = new List<SetType_Delegate>();
             public static List<Type> SetTypeTypeList = new List<Type>();
             [DebuggerHidden]
-            public static void kf(LACAutoCloseDialog instance)
+            public static void init(LACAutoCloseDialog instance)
             {
                 var stack = instance.initCallStack;
                 if (stack != null && initList != null && stack.Count != 0)
@@ -93,7 +93,7 @@ namespace Dynamics.AX.Application.Forms
 
                         if (index < initList.Count)
                         {
-                            l handler = initList[index];
+                            init_Delegate handler = initList[index];
                             stack.Pop();
                             stack.Push(index + 1);
                             handler(instance);
@@ -104,11 +104,11 @@ namespace Dynamics.AX.Application.Forms
                         stack.Push(index);
                     }
                 }
-                instance.dc();
+                instance.initCore();
             }
 
             [DebuggerHidden]
-            public static void kg(LACAutoCloseDialog instance, LACAutoCloseDialogContract arg0)
+            public static void SetupAutoClose(LACAutoCloseDialog instance, LACAutoCloseDialogContract arg0)
             {
                 var stack = instance.setupAutoCloseCallStack;
                 if (stack != null && SetupAutoCloseList != null && stack.Count != 0)
@@ -125,7 +125,7 @@ namespace Dynamics.AX.Application.Forms
 
                         if (index < SetupAutoCloseList.Count)
                         {
-                            m handler = SetupAutoCloseList[index];
+                            SetupAutoClose_Delegate handler = SetupAutoCloseList[index];
                             stack.Pop();
                             stack.Push(index + 1);
                             handler(instance, arg0);
@@ -136,11 +136,11 @@ namespace Dynamics.AX.Application.Forms
                         stack.Push(index);
                     }
                 }
-                instance.dd(arg0);
+                instance.SetupAutoCloseCore(arg0);
             }
 
             [DebuggerHidden]
-            public static void kh(LACAutoCloseDialog instance, DialogBoxType arg0)
+            public static void SetType(LACAutoCloseDialog instance, DialogBoxType arg0)
             {
                 var stack = instance.setTypeCallStack;
                 if (stack != null && SetTypeList != null && stack.Count != 0)
@@ -157,7 +157,7 @@ namespace Dynamics.AX.Application.Forms
 
                         if (index < SetTypeList.Count)
                         {
-                            n handler = SetTypeList[index];
+                            SetType_Delegate handler = SetTypeList[index];
                             stack.Pop();
                             stack.Push(index + 1);
                             handler(instance, arg0);
@@ -168,17 +168,17 @@ namespace Dynamics.AX.Application.Forms
                         stack.Push(index);
                     }
                 }
-                instance.de(arg0);
+                instance.SetTypeCore(arg0);
             }
 
         }
-        public delegate void l(LACAutoCloseDialog p0);
+        public delegate void init_Delegate(LACAutoCloseDialog p0);
         [DebuggerHidden]
         public override void init()
         {
             if (LACAutoCloseDialog.LACAutoCloseDialogCoCHelper.initList.Count <= 0)
             {
-                dc();
+                initCore();
                 return;
             }
             try
@@ -188,7 +188,7 @@ namespace Dynamics.AX.Application.Forms
                     initCallStack = new Stack<int>();
                 }
                 initCallStack.Push(0);
-                LACAutoCloseDialog.LACAutoCloseDialogCoCHelper.kf(this);
+                LACAutoCloseDialog.LACAutoCloseDialogCoCHelper.init(this);
             }
             finally
             {
@@ -200,27 +200,27 @@ namespace Dynamics.AX.Application.Forms
             }
         }
 
-        public void dc()
+        public void initCore()
         {
             XppPrePostArgs xppPrePostArgs = default;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/LACCE\\AxForm_LACAutoCloseDialog.xpp", "Dynamics.AX.Application.Forms.LACAutoCloseDialog::init", 24u);
-                ReflectionCallHelper.TrackFormInitializationMethodStarted("`init", (xFormRun)(object)this);
+                ReflectionCallHelper.TrackFormInitializationMethodStarted("`init", this);
                 try
                 {
                     using (ReflectionCallHelper.DisposableInitExtDesignETWEvent())
                     {
-                        __InitializeExtDesign((FormRun)this);
+                        __InitializeExtDesign(this);
                     }
 
-                    if (cp != null
-                    || cq != null)
+                    if (initPreHandler != null
+                    || initPostHandler != null)
                     {
                         xppPrePostArgs = new XppPrePostArgs(this);
-                        if (cp != null)
+                        if (initPreHandler != null)
                         {
-                            cp(xppPrePostArgs);
+                            initPreHandler(xppPrePostArgs);
                         }
                     }
 
@@ -238,15 +238,15 @@ namespace Dynamics.AX.Application.Forms
                     }
 
                     SetupAutoClose(lACAutoCloseDialogContract);
-                    if (cq != null)
+                    if (initPostHandler != null)
                     {
                         xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                        cq(xppPrePostArgs);
+                        initPostHandler(xppPrePostArgs);
                     }
                 }
                 finally
                 {
-                    ReflectionCallHelper.TrackFormInitializationMethodEnded("`init", (xFormRun)(object)this);
+                    ReflectionCallHelper.TrackFormInitializationMethodEnded("`init", this);
                 }
             }
             finally
@@ -260,7 +260,7 @@ namespace Dynamics.AX.Application.Forms
         {
             if (LACAutoCloseDialog.LACAutoCloseDialogCoCHelper.SetupAutoCloseList.Count <= 0)
             {
-                dd(_contract);
+                SetupAutoCloseCore(_contract);
                 return;
             }
             try
@@ -270,7 +270,7 @@ namespace Dynamics.AX.Application.Forms
                     setupAutoCloseCallStack = new Stack<int>();
                 }
                 setupAutoCloseCallStack.Push(0);
-                LACAutoCloseDialog.LACAutoCloseDialogCoCHelper.kg(this, _contract);
+                LACAutoCloseDialog.LACAutoCloseDialogCoCHelper.SetupAutoClose(this, _contract);
             }
             finally
             {
@@ -282,9 +282,9 @@ namespace Dynamics.AX.Application.Forms
             }
         }
 
-        public void dd([In] LACAutoCloseDialogContract _contract)
+        public void SetupAutoCloseCore([In] LACAutoCloseDialogContract _contract)
         {
-            XppPrePostArgs xppPrePostArgs = default;try{Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/LACCE\\AxForm_LACAutoCloseDialog.xpp", "Dynamics.AX.Application.Forms.LACAutoCloseDialog::SetupAutoClose", 64u);if(cr!=null||cs!=null){xppPrePostArgs=new XppPrePostArgs(this);if(cr!=null){xppPrePostArgs.addArg("_contract",_contract);cr(xppPrePostArgs);_contract=(LACAutoCloseDialogContract)xppPrePostArgs.getArg("_contract");}}LACCloseWindowControlAction lACCloseWindowControlAction=null;
+            XppPrePostArgs xppPrePostArgs = default;try{Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/LACCE\\AxForm_LACAutoCloseDialog.xpp", "Dynamics.AX.Application.Forms.LACAutoCloseDialog::SetupAutoClose", 64u);if(setupAutoClosePreHandler!=null||setupAutoClosePostHandler!=null){xppPrePostArgs=new XppPrePostArgs(this);if(setupAutoClosePreHandler!=null){xppPrePostArgs.addArg("_contract",_contract);setupAutoClosePreHandler(xppPrePostArgs);_contract=(LACAutoCloseDialogContract)xppPrePostArgs.getArg("_contract");}}LACCloseWindowControlAction lACCloseWindowControlAction=null;
             ListEnumerator listEnumerator = null;
             Microsoft.Dynamics.Ax.Xpp.List list = null;
             if (_contract != null)
@@ -313,11 +313,11 @@ namespace Dynamics.AX.Application.Forms
                 }
             }
 
-            if (cs != null)
+            if (setupAutoClosePostHandler != null)
             {
                 xppPrePostArgs.setArg("_contract", _contract);
                 xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                cs(xppPrePostArgs);
+                setupAutoClosePostHandler(xppPrePostArgs);
             }
             }finally{Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/LACCE\\AxForm_LACAutoCloseDialog.xpp", "Dynamics.AX.Application.Forms.LACAutoCloseDialog::SetupAutoClose", 64u);}        }
 
@@ -326,7 +326,7 @@ namespace Dynamics.AX.Application.Forms
         {
             if (LACAutoCloseDialog.LACAutoCloseDialogCoCHelper.SetTypeList.Count <= 0)
             {
-                de(dialogBoxType);
+                SetTypeCore(dialogBoxType);
                 return;
             }
             try
@@ -336,7 +336,7 @@ namespace Dynamics.AX.Application.Forms
                     setTypeCallStack = new Stack<int>();
                 }
                 setTypeCallStack.Push(0);
-                LACAutoCloseDialog.LACAutoCloseDialogCoCHelper.kh(this, dialogBoxType);
+                LACAutoCloseDialog.LACAutoCloseDialogCoCHelper.SetType(this, dialogBoxType);
             }
             finally
             {
@@ -348,21 +348,21 @@ namespace Dynamics.AX.Application.Forms
             }
         }
 
-        public void de([In] DialogBoxType dialogBoxType)
+        public void SetTypeCore([In] DialogBoxType dialogBoxType)
         {
             XppPrePostArgs xppPrePostArgs = default;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/LACCE\\AxForm_LACAutoCloseDialog.xpp", "Dynamics.AX.Application.Forms.LACAutoCloseDialog::SetType", 86u);
 
-                if (ct != null
-                || cu != null)
+                if (setTypePreHandler != null
+                || setTypePostHandler != null)
                 {
                     xppPrePostArgs = new XppPrePostArgs(this);
-                    if (ct != null)
+                    if (setTypePreHandler != null)
                     {
                         xppPrePostArgs.addArg("dialogBoxType", dialogBoxType);
-                        ct(xppPrePostArgs);
+                        setTypePreHandler(xppPrePostArgs);
                         dialogBoxType = (DialogBoxType)CastHelper.ObjectToInt(xppPrePostArgs.getArg("dialogBoxType"));
                     }
                 }
@@ -390,11 +390,11 @@ namespace Dynamics.AX.Application.Forms
                         break;
                 }
 
-                if (cu != null)
+                if (setTypePostHandler != null)
                 {
                     xppPrePostArgs.setArg("dialogBoxType", dialogBoxType);
                     xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    cu(xppPrePostArgs);
+                    setTypePostHandler(xppPrePostArgs);
                 }
             }
             finally
@@ -403,8 +403,8 @@ namespace Dynamics.AX.Application.Forms
             }
         }
 
-        public delegate void m(LACAutoCloseDialog p0, LACAutoCloseDialogContract p1);
-        public delegate void n(LACAutoCloseDialog p0, DialogBoxType p1);
+        public delegate void SetupAutoClose_Delegate(LACAutoCloseDialog p0, LACAutoCloseDialogContract p1);
+        public delegate void SetType_Delegate(LACAutoCloseDialog p0, DialogBoxType p1);
         [System.CodeDom.Compiler.GeneratedCode("xppc", "7.0.0.0")] 
         public override void __InitMember()
         {
@@ -428,20 +428,20 @@ namespace Dynamics.AX.Application.Forms
                 lACCloseWindowControl = (LACCloseWindowControl)control(i3);
                 LACCloseWindowControl1 = lACCloseWindowControl;
 
-                if (cv != null
-                || cw != null)
+                if (initMemberPreHandler != null
+                || initMemberPostHandler != null)
                 {
                     xppPrePostArgs = new XppPrePostArgs(this);
-                    if (cv != null)
+                    if (initMemberPreHandler != null)
                     {
-                        cv(xppPrePostArgs);
+                        initMemberPreHandler(xppPrePostArgs);
                     }
                 }
 
-                if (cw != null)
+                if (initMemberPostHandler != null)
                 {
                     xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    cw(xppPrePostArgs);
+                    initMemberPostHandler(xppPrePostArgs);
                 }
             }
             finally
@@ -461,22 +461,22 @@ namespace Dynamics.AX.Application.Forms
                 {
                     CreateFunctionForRegisteringExtensionDataMethodsUsedByFormExtensions = FormExtensionDataMethodResolver.CreateFunctionForRegisteringExtensionDataMethodsUsedByFormExtensions("LACAutoCloseDialog");
                 }
-                CreateFunctionForRegisteringExtensionDataMethodsUsedByFormExtensions((xFormRun)(object)this);
+                CreateFunctionForRegisteringExtensionDataMethodsUsedByFormExtensions(this);
 
-                if (cx != null
-                || cy != null)
+                if (initDataMethodsPreHandler != null
+                || initDataMethodsPostHandler != null)
                 {
                     xppPrePostArgs = new XppPrePostArgs(this);
-                    if (cx != null)
+                    if (initDataMethodsPreHandler != null)
                     {
-                        cx(xppPrePostArgs);
+                        initDataMethodsPreHandler(xppPrePostArgs);
                     }
                 }
 
-                if (cy != null)
+                if (initDataMethodsPostHandler != null)
                 {
                     xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    cy(xppPrePostArgs);
+                    initDataMethodsPostHandler(xppPrePostArgs);
                 }
             }
             finally
@@ -486,7 +486,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-        internal object __Extensions => ExtensionClassDebugSupport.GetExtensionsOnObject(typeof(LACAutoCloseDialog).UnderlyingSystemType, (object)this);
+        internal object __Extensions => ExtensionClassDebugSupport.GetExtensionsOnObject(typeof(LACAutoCloseDialog), this);
         xArgs xArgs;
         private void __SetupArgs(xArgs xArguments)
         {
@@ -514,14 +514,14 @@ namespace Dynamics.AX.Application.Forms
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/LACCE\\AxForm_LACAutoCloseDialog.xpp", "Dynamics.AX.Application.Forms.LACAutoCloseDialog::__InitializeExtDesign", 51u);
-                Form form = ((xFormRun)(object)formRun).form();
+                Form form = formRun.form();
                 FormBuildDesign formDesign = null;
                 FormBuildButtonGroupControl formBuildButtonGroupControl = null;
                 LACBuildCloseWindowControl lACBuildCloseWindowControl = null;
                 Microsoft.Dynamics.Ax.Xpp.List list = null;
                 LACCloseWindowControlAction lACCloseWindowControlAction = null;
-                formDesign = (FormBuildDesign)form.design();
-                formBuildButtonGroupControl = (FormBuildButtonGroupControl)(formDesign.control("DialogCommitGrp") as FormBuildControl);
+                formDesign = form.design();
+                formBuildButtonGroupControl = (FormBuildButtonGroupControl)formDesign.control("DialogCommitGrp");
                 lACBuildCloseWindowControl = (LACBuildCloseWindowControl)formDesign.addControlEx("LACCloseWindowControl", "LACCloseWindowControl1", formBuildButtonGroupControl);
                 lACBuildCloseWindowControl.autoDeclaration(Microsoft.Dynamics.Ax.Xpp.CastHelper.ToBoolean(1));
                 lACBuildCloseWindowControl.name("LACCloseWindowControl1");
