@@ -1031,10 +1031,10 @@ namespace Dynamics.AX.Application.Forms
                     _element = value;
                 }
             }
-            public LACCRMEntityReportDataSource(IntPtr _a1, object _a2) : 
-                    base(_a1)
+            public LACCRMEntityReportDataSource(IntPtr handle, object formRun) : 
+                    base(handle)
             {
-                this.form = ((LACCRMEntityReport)(_a2));
+                this.form = ((LACCRMEntityReport)(formRun));
                 this.element = this.form;
             }
 
@@ -1042,8 +1042,8 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public LACCRMEntityReportDataSource(IntPtr _a1) : 
-                    base(_a1)
+            public LACCRMEntityReportDataSource(IntPtr handle) : 
+                    base(handle)
             {
             }
 
@@ -1194,10 +1194,10 @@ namespace Dynamics.AX.Application.Forms
             /// <summary>
             /// This constructor is for internal use only.
             /// </summary>
-            public Active(IntPtr _a1, object _a2) : 
-                    base(_a1)
+            public Active(IntPtr handle, object formRun) : 
+                    base(handle)
             {
-                this.form = ((LACCRMEntityReport)(_a2));
+                this.form = ((LACCRMEntityReport)(formRun));
                 this.element = this.form;
             }
 
@@ -1211,8 +1211,8 @@ namespace Dynamics.AX.Application.Forms
             /// <summary>
             /// This constructor is for internal use only.
             /// </summary>
-            public Active(IntPtr _a1) : 
-                    base(_a1)
+            public Active(IntPtr handle) : 
+                    base(handle)
             {
             }
 
@@ -1265,10 +1265,10 @@ namespace Dynamics.AX.Application.Forms
             /// <summary>
             /// This constructor is for internal use only.
             /// </summary>
-            public Recording(IntPtr _a1, object _a2) : 
-                    base(_a1)
+            public Recording(IntPtr handle, object formRun) : 
+                    base(handle)
             {
-                this.form = ((LACCRMEntityReport)(_a2));
+                this.form = ((LACCRMEntityReport)(formRun));
                 this.element = this.form;
             }
 
@@ -1282,8 +1282,8 @@ namespace Dynamics.AX.Application.Forms
             /// <summary>
             /// This constructor is for internal use only.
             /// </summary>
-            public Recording(IntPtr _a1) : 
-                    base(_a1)
+            public Recording(IntPtr handle) : 
+                    base(handle)
             {
             }
 
@@ -1343,10 +1343,10 @@ namespace Dynamics.AX.Application.Forms
             /// <summary>
             /// This constructor is for internal use only.
             /// </summary>
-            public RegisterEmailInCRM(IntPtr _a1, object _a2) : 
-                    base(_a1)
+            public RegisterEmailInCRM(IntPtr handle, object formRun) : 
+                    base(handle)
             {
-                this.form = ((LACCRMEntityReport)(_a2));
+                this.form = ((LACCRMEntityReport)(formRun));
                 this.element = this.form;
             }
 
@@ -1360,8 +1360,8 @@ namespace Dynamics.AX.Application.Forms
             /// <summary>
             /// This constructor is for internal use only.
             /// </summary>
-            public RegisterEmailInCRM(IntPtr _a1) : 
-                    base(_a1)
+            public RegisterEmailInCRM(IntPtr handle) : 
+                    base(handle)
             {
             }
 
@@ -1417,10 +1417,10 @@ namespace Dynamics.AX.Application.Forms
                     _element = value;
                 }
             }
-            public LACCRMEntityReportParmsDataSource(IntPtr _a1, object _a2) : 
-                    base(_a1)
+            public LACCRMEntityReportParmsDataSource(IntPtr handle, object formRun) : 
+                    base(handle)
             {
-                this.form = ((LACCRMEntityReport)(_a2));
+                this.form = ((LACCRMEntityReport)(formRun));
                 this.element = this.form;
             }
 
@@ -1428,8 +1428,8 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public LACCRMEntityReportParmsDataSource(IntPtr _a1) : 
-                    base(_a1)
+            public LACCRMEntityReportParmsDataSource(IntPtr handle) : 
+                    base(handle)
             {
             }
         }
@@ -1469,15 +1469,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public ShowAllParameters(IntPtr _a1, object _a2) : 
-                    base(_a1)
+            public ShowAllParameters(IntPtr handle, object formRun) : 
+                    base(handle)
             {
-                this.form = ((LACCRMEntityReport)(_a2));
+                this.form = ((LACCRMEntityReport)(formRun));
                 this.element = this.form;
             }
 
-            public ShowAllParameters(IntPtr _a1) : 
-                    base(_a1)
+            public ShowAllParameters(IntPtr handle) : 
+                    base(handle)
             {
             }
 
@@ -1538,15 +1538,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public QueryDefaultsBtn(IntPtr _a1, object _a2) : 
-                    base(_a1)
+            public QueryDefaultsBtn(IntPtr handle, object formRun) : 
+                    base(handle)
             {
-                this.form = ((LACCRMEntityReport)(_a2));
+                this.form = ((LACCRMEntityReport)(formRun));
                 this.element = this.form;
             }
 
-            public QueryDefaultsBtn(IntPtr _a1) : 
-                    base(_a1)
+            public QueryDefaultsBtn(IntPtr handle) : 
+                    base(handle)
             {
             }
 
@@ -1610,15 +1610,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public PredefinedDestination(IntPtr _a1, object _a2) : 
-                    base(_a1)
+            public PredefinedDestination(IntPtr handle, object formRun) : 
+                    base(handle)
             {
-                this.form = ((LACCRMEntityReport)(_a2));
+                this.form = ((LACCRMEntityReport)(formRun));
                 this.element = this.form;
             }
 
-            public PredefinedDestination(IntPtr _a1) : 
-                    base(_a1)
+            public PredefinedDestination(IntPtr handle) : 
+                    base(handle)
             {
             }
 
@@ -1698,18 +1698,18 @@ namespace Dynamics.AX.Application.Forms
             /// <summary>
             /// This constructor is for internal use only.
             /// </summary>
-            public LACCRMEntityReport_CRMConnectionId(IntPtr _a1, object _a2) : 
-                    base(_a1)
+            public LACCRMEntityReport_CRMConnectionId(IntPtr handle, object formRun) : 
+                    base(handle)
             {
-                this.form = ((LACCRMEntityReport)(_a2));
+                this.form = ((LACCRMEntityReport)(formRun));
                 this.element = this.form;
             }
 
             /// <summary>
             /// This constructor is for internal use only.
             /// </summary>
-            public LACCRMEntityReport_CRMConnectionId(IntPtr _a1) : 
-                    base(_a1)
+            public LACCRMEntityReport_CRMConnectionId(IntPtr handle) : 
+                    base(handle)
             {
             }
 

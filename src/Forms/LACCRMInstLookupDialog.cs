@@ -566,15 +566,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public authorityInstanceURLStr(IntPtr _hifrmHandle, object _callingClass)
-                : base(_hifrmHandle)
+            public authorityInstanceURLStr(IntPtr handle, object formRun)
+                : base(handle)
             {
-                this.form = (LACCRMInstLookupDialog)_callingClass;
+                this.form = (LACCRMInstLookupDialog)formRun;
                 this.element = this.form;
             }
 
-            public authorityInstanceURLStr(IntPtr _hifrmHandle)
-                : base(_hifrmHandle)
+            public authorityInstanceURLStr(IntPtr handle)
+                : base(handle)
             {
             }
 
@@ -631,15 +631,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public tenantStr(IntPtr _hifrmHandle, object _callingClass)
-                : base(_hifrmHandle)
+            public tenantStr(IntPtr handle, object formRun)
+                : base(handle)
             {
-                this.form = (LACCRMInstLookupDialog)_callingClass;
+                this.form = (LACCRMInstLookupDialog)formRun;
                 this.element = this.form;
             }
 
-            public tenantStr(IntPtr _hifrmHandle)
-                : base(_hifrmHandle)
+            public tenantStr(IntPtr handle)
+                : base(handle)
             {
             }
 
@@ -696,15 +696,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public apiUrlStr(IntPtr __hForm, object _callingClass)
-                : base(__hForm)
+            public apiUrlStr(IntPtr handle, object formRun)
+                : base(handle)
             {
-                this.form = (LACCRMInstLookupDialog)_callingClass;
+                this.form = (LACCRMInstLookupDialog)formRun;
                 this.element = this.form;
             }
 
-            public apiUrlStr(IntPtr __hForm)
-                : base(__hForm)
+            public apiUrlStr(IntPtr handle)
+                : base(handle)
             {
             }
 
@@ -761,15 +761,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public apiAuthUrlStr(IntPtr __hForm, object _callingClass)
-                : base(__hForm)
+            public apiAuthUrlStr(IntPtr handle, object formRun)
+                : base(handle)
             {
-                this.form = (LACCRMInstLookupDialog)_callingClass;
+                this.form = (LACCRMInstLookupDialog)formRun;
                 this.element = this.form;
             }
 
-            public apiAuthUrlStr(IntPtr __hForm)
-                : base(__hForm)
+            public apiAuthUrlStr(IntPtr handle)
+                : base(handle)
             {
             }
 
@@ -826,10 +826,10 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public LACCRMAutoDiscoveryControl1(FormBuildControl _ctrlFormBuild, FormRun _callingClass)
-                : base(_ctrlFormBuild, _callingClass)
+            public LACCRMAutoDiscoveryControl1(FormBuildControl _ctrlFormBuild, FormRun formRun)
+                : base(_ctrlFormBuild, formRun)
             {
-                this.form = (LACCRMInstLookupDialog)_callingClass;
+                this.form = (LACCRMInstLookupDialog)formRun;
                 this.element = this.form;
             }
 

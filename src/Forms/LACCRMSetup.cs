@@ -413,10 +413,10 @@ namespace Dynamics.AX.Application.Forms
             }
             private LACCRMSetup _form;
             private LACCRMSetup _element;
-            public LACCRMSetupDataSource(System.IntPtr A_0, System.Object A_1)
-            : base(A_0)
+            public LACCRMSetupDataSource(System.IntPtr handle, System.Object formRun)
+            : base(handle)
             {
-                form = (LACCRMSetup)A_1;
+                form = (LACCRMSetup)formRun;
                 element = form;
             }
 
@@ -424,8 +424,8 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public LACCRMSetupDataSource(System.IntPtr A_0)
-            : base(A_0)
+            public LACCRMSetupDataSource(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -507,15 +507,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public webAppRegBtn(System.IntPtr A_0, System.Object A_1)
-            : base(A_0)
+            public webAppRegBtn(System.IntPtr handle, System.Object formRun)
+            : base(handle)
             {
-                form = (LACCRMSetup)A_1;
+                form = (LACCRMSetup)formRun;
                 element = form;
             }
 
-            public webAppRegBtn(System.IntPtr A_0)
-            : base(A_0)
+            public webAppRegBtn(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -556,15 +556,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public setCRMInstanceBtn(System.IntPtr A_0, System.Object A_1)
-            : base(A_0)
+            public setCRMInstanceBtn(System.IntPtr handle, System.Object formRun)
+            : base(handle)
             {
-                form = (LACCRMSetup)A_1;
+                form = (LACCRMSetup)formRun;
                 element = form;
             }
 
-            public setCRMInstanceBtn(System.IntPtr A_0)
-            : base(A_0)
+            public setCRMInstanceBtn(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -615,15 +615,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public consentAXBtn(System.IntPtr A_0, System.Object A_1)
-            : base(A_0)
+            public consentAXBtn(System.IntPtr handle, System.Object formRun)
+            : base(handle)
             {
-                form = (LACCRMSetup)A_1;
+                form = (LACCRMSetup)formRun;
                 element = form;
             }
 
-            public consentAXBtn(System.IntPtr A_0)
-            : base(A_0)
+            public consentAXBtn(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -671,15 +671,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public consentCRMBtn(System.IntPtr A_0, System.Object A_1)
-            : base(A_0)
+            public consentCRMBtn(System.IntPtr handle, System.Object formRun)
+            : base(handle)
             {
-                form = (LACCRMSetup)A_1;
+                form = (LACCRMSetup)formRun;
                 element = form;
             }
 
-            public consentCRMBtn(System.IntPtr A_0)
-            : base(A_0)
+            public consentCRMBtn(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -726,15 +726,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public regAXClientIdBn(System.IntPtr A_0, System.Object A_1)
-            : base(A_0)
+            public regAXClientIdBn(System.IntPtr handle, System.Object formRun)
+            : base(handle)
             {
-                form = (LACCRMSetup)A_1;
+                form = (LACCRMSetup)formRun;
                 element = form;
             }
 
-            public regAXClientIdBn(System.IntPtr A_0)
-            : base(A_0)
+            public regAXClientIdBn(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -782,15 +782,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public downloadCRMSolutionBtn(System.IntPtr A_0, System.Object A_1)
-            : base(A_0)
+            public downloadCRMSolutionBtn(System.IntPtr handle, System.Object formRun)
+            : base(handle)
             {
-                form = (LACCRMSetup)A_1;
+                form = (LACCRMSetup)formRun;
                 element = form;
             }
 
-            public downloadCRMSolutionBtn(System.IntPtr A_0)
-            : base(A_0)
+            public downloadCRMSolutionBtn(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -836,15 +836,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public deployCRMSolutionBtn(System.IntPtr A_0, System.Object A_1)
-            : base(A_0)
+            public deployCRMSolutionBtn(System.IntPtr handle, System.Object formRun)
+            : base(handle)
             {
-                form = (LACCRMSetup)A_1;
+                form = (LACCRMSetup)formRun;
                 element = form;
             }
 
-            public deployCRMSolutionBtn(System.IntPtr A_0)
-            : base(A_0)
+            public deployCRMSolutionBtn(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -899,15 +899,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public Grid_AXClientId(System.IntPtr A_0, System.Object A_1)
-            : base(A_0)
+            public Grid_AXClientId(System.IntPtr handle, System.Object formRun)
+            : base(handle)
             {
-                form = (LACCRMSetup)A_1;
+                form = (LACCRMSetup)formRun;
                 element = form;
             }
 
-            public Grid_AXClientId(System.IntPtr A_0)
-            : base(A_0)
+            public Grid_AXClientId(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -974,15 +974,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public LACCRMSetup_AXAuthorityUrl(System.IntPtr A_0, System.Object A_1)
-            : base(A_0)
+            public LACCRMSetup_AXAuthorityUrl(System.IntPtr handle, System.Object formRun)
+            : base(handle)
             {
-                form = (LACCRMSetup)A_1;
+                form = (LACCRMSetup)formRun;
                 element = form;
             }
 
-            public LACCRMSetup_AXAuthorityUrl(System.IntPtr A_0)
-            : base(A_0)
+            public LACCRMSetup_AXAuthorityUrl(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -1023,15 +1023,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public FormButtonControl1(System.IntPtr A_0, System.Object A_1)
-            : base(A_0)
+            public FormButtonControl1(System.IntPtr handle, System.Object formRun)
+            : base(handle)
             {
-                form = (LACCRMSetup)A_1;
+                form = (LACCRMSetup)formRun;
                 element = form;
             }
 
-            public FormButtonControl1(System.IntPtr A_0)
-            : base(A_0)
+            public FormButtonControl1(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -1082,15 +1082,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public LACCRMSetup_CRMAuthorityUrl(System.IntPtr A_0, System.Object A_1)
-            : base(A_0)
+            public LACCRMSetup_CRMAuthorityUrl(System.IntPtr handle, System.Object formRun)
+            : base(handle)
             {
-                form = (LACCRMSetup)A_1;
+                form = (LACCRMSetup)formRun;
                 element = form;
             }
 
-            public LACCRMSetup_CRMAuthorityUrl(System.IntPtr A_0)
-            : base(A_0)
+            public LACCRMSetup_CRMAuthorityUrl(System.IntPtr handle)
+            : base(handle)
             {
             }
 

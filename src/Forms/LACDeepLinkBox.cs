@@ -272,7 +272,7 @@ namespace Dynamics.AX.Application.Forms {
             {
             }
 
-            public close(System.IntPtr handle, object owner) : base(handle)
+            public close(System.IntPtr handle, object formRun) : base(handle)
             {
             }
 

@@ -1600,15 +1600,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public btnReleaseLink(System.IntPtr _handle, object _formResouce)
-            : base(_handle)
+            public btnReleaseLink(System.IntPtr handle, object formRun)
+            : base(handle)
             {
-                this.form = (LACDeepLinkCreator)_formResouce;
+                this.form = (LACDeepLinkCreator)formRun;
                 this.element = this.form;
             }
 
-            public btnReleaseLink(System.IntPtr _handle)
-            : base(_handle)
+            public btnReleaseLink(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -1656,15 +1656,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public btnCancelLink(System.IntPtr _handle, object _formResouce)
-            : base(_handle)
+            public btnCancelLink(System.IntPtr handle, object formRun)
+            : base(handle)
             {
-                this.form = (LACDeepLinkCreator)_formResouce;
+                this.form = (LACDeepLinkCreator)formRun;
                 this.element = this.form;
             }
 
-            public btnCancelLink(System.IntPtr _handle)
-            : base(_handle)
+            public btnCancelLink(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -1712,15 +1712,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public btnDisplayWithoutQuery(System.IntPtr _handle, object _formResouce)
-            : base(_handle)
+            public btnDisplayWithoutQuery(System.IntPtr handle, object formRun)
+            : base(handle)
             {
-                this.form = (LACDeepLinkCreator)_formResouce;
+                this.form = (LACDeepLinkCreator)formRun;
                 this.element = this.form;
             }
 
-            public btnDisplayWithoutQuery(System.IntPtr _handle)
-            : base(_handle)
+            public btnDisplayWithoutQuery(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -1768,15 +1768,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public btnCreateCRMSolution(System.IntPtr _handle, object _formResouce)
-            : base(_handle)
+            public btnCreateCRMSolution(System.IntPtr handle, object formRun)
+            : base(handle)
             {
-                this.form = (LACDeepLinkCreator)_formResouce;
+                this.form = (LACDeepLinkCreator)formRun;
                 this.element = this.form;
             }
 
-            public btnCreateCRMSolution(System.IntPtr _handle)
-            : base(_handle)
+            public btnCreateCRMSolution(System.IntPtr handle)
+            : base(handle)
             {
             }
 
@@ -1820,15 +1820,15 @@ namespace Dynamics.AX.Application.Forms
             {
             }
 
-            public btnCreateCRMSolutionManaged(System.IntPtr _handle, object _formResouce)
-            : base(_handle)
+            public btnCreateCRMSolutionManaged(System.IntPtr handle, object formRun)
+            : base(handle)
             {
-                this.form = (LACDeepLinkCreator)_formResouce;
+                this.form = (LACDeepLinkCreator)formRun;
                 this.element = this.form;
             }
 
-            public btnCreateCRMSolutionManaged(System.IntPtr _handle)
-            : base(_handle)
+            public btnCreateCRMSolutionManaged(System.IntPtr handle)
+            : base(handle)
             {
             }
 
