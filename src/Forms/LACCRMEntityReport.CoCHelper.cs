@@ -91,7 +91,7 @@ namespace Dynamics.AX.Application.Forms
             public static List<Type> parmRangesTypeList = new List<Type>();
 
             [DebuggerHidden]
-            public static Map parmRanges(LACCRMEntityReport instance, Map arg0, bool _iCallNumber)
+            public static Map parmRanges(LACCRMEntityReport instance, Map arg0, bool _useDefaultRanges)
             {
                 if ((instance._executionStackparmRanges != null))
                 {
@@ -123,14 +123,14 @@ namespace Dynamics.AX.Application.Forms
                         }
                     }
                 }
-                return instance.dg_parmRanges(arg0, _iCallNumber);
+                return instance.dg_parmRanges(arg0, _useDefaultRanges);
             }
 
             public static List<LACCRMEntityReport.DGparmReportName> parmReportNameList = new List<LACCRMEntityReport.DGparmReportName>();
             public static List<Type> parmReportNameTypeList = new List<Type>();
 
             [DebuggerHidden]
-            public static string parmReportName(LACCRMEntityReport instance, string arg0, bool _iCallNumber)
+            public static string parmReportName(LACCRMEntityReport instance, string arg0, bool _useDefaultReportName)
             {
                 if ((instance._executionStackparmReportName != null))
                 {
@@ -162,7 +162,7 @@ namespace Dynamics.AX.Application.Forms
                         }
                     }
                 }
-                return instance.dg_parmReportName(arg0, _iCallNumber);
+                return instance.dg_parmReportName(arg0, _useDefaultReportName);
             }
 
             public static List<LACCRMEntityReport.DGinit> initList = new List<LACCRMEntityReport.DGinit>();

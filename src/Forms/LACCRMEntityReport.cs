@@ -478,15 +478,15 @@ namespace Dynamics.AX.Application.Forms
         [EditorBrowsable(EditorBrowsableState.Never)]
         [OptionalParameterGeneratedMethod]
         [DebuggerHidden]
-        public virtual Map parmRanges([In] Map _ranges, [In, DefaultParameterValue(true)] bool _iCallNumber)
+        public virtual Map parmRanges([In] Map _ranges, [In, DefaultParameterValue(true)] bool _useDefaultRanges)
         {
-            if (_iCallNumber)
+            if (_useDefaultRanges)
             {
                 _ranges = null;
             }
             if ((LACCRMEntityReport.LACCRMEntityReportCoCHelper.parmRangesList.Count <= 0))
             {
-                return this.dg_parmRanges(_ranges, _iCallNumber);
+                return this.dg_parmRanges(_ranges, _useDefaultRanges);
             }
             try
             {
@@ -495,7 +495,7 @@ namespace Dynamics.AX.Application.Forms
                     _executionStackparmRanges = new Stack<int>();
                 }
                 _executionStackparmRanges.Push(0);
-                return LACCRMEntityReport.LACCRMEntityReportCoCHelper.parmRanges(this, _ranges, _iCallNumber);
+                return LACCRMEntityReport.LACCRMEntityReportCoCHelper.parmRanges(this, _ranges, _useDefaultRanges);
             }
             finally
             {
@@ -507,7 +507,7 @@ namespace Dynamics.AX.Application.Forms
             }
         }
 
-        public Map dg_parmRanges([In] Map _ranges, [In, DefaultParameterValue(true)] bool _iCallNumber)
+        public Map dg_parmRanges([In] Map _ranges, [In, DefaultParameterValue(true)] bool _useDefaultRanges)
         {
             XppPrePostArgs xppPrePostArgs = default(XppPrePostArgs);
             Map ret = null;
@@ -550,15 +550,15 @@ namespace Dynamics.AX.Application.Forms
         [EditorBrowsable(EditorBrowsableState.Never)]
         [OptionalParameterGeneratedMethod]
         [DebuggerHidden]
-        public virtual string parmReportName([In] string _reportName, [In, DefaultParameterValue(true)] bool _iCallNumber)
+        public virtual string parmReportName([In] string _reportName, [In, DefaultParameterValue(true)] bool _useDefaultReportName)
         {
-            if (_iCallNumber)
+            if (_useDefaultReportName)
             {
                 _reportName = null;
             }
             if ((LACCRMEntityReport.LACCRMEntityReportCoCHelper.parmReportNameList.Count <= 0))
             {
-                return this.dg_parmReportName(_reportName, _iCallNumber);
+                return this.dg_parmReportName(_reportName, _useDefaultReportName);
             }
             try
             {
@@ -567,7 +567,7 @@ namespace Dynamics.AX.Application.Forms
                     _executionStackparmReportName = new Stack<int>();
                 }
                 _executionStackparmReportName.Push(0);
-                return LACCRMEntityReport.LACCRMEntityReportCoCHelper.parmReportName(this, _reportName, _iCallNumber);
+                return LACCRMEntityReport.LACCRMEntityReportCoCHelper.parmReportName(this, _reportName, _useDefaultReportName);
             }
             finally
             {
@@ -579,7 +579,7 @@ namespace Dynamics.AX.Application.Forms
             }
         }
 
-        public string dg_parmReportName([In] string _reportName, [In, DefaultParameterValue(true)] bool _iCallNumber)
+        public string dg_parmReportName([In] string _reportName, [In, DefaultParameterValue(true)] bool _useDefaultReportName)
         {
             XppPrePostArgs xppPrePostArgs = default(XppPrePostArgs);
             string ret = null;
@@ -1099,13 +1099,13 @@ namespace Dynamics.AX.Application.Forms
             /// <summary>
             /// Datenquelle-Anzeigemethode für das Datenquelle-Feld 'regardingPropertyName'
             /// </summary>
-            public virtual string regardingPropertyName([In] bool _iSet, [In] Dynamics.AX.Application.LACCRMEntityReport _record, [In] string _value)
+            public virtual string regardingPropertyName([In] bool _set, [In] Dynamics.AX.Application.LACCRMEntityReport _record, [In] string _value)
             {
                 try
                 {
                     Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/LACCE\AxForm_LACCRMEntityReport.xpp", "Dynamics.AX.Application.Forms.LACCRMEntityReport+LACCRMEntityReport::regardingPropertyName", ((uint)(112)));
                     _value = EdtHelper.GetEdtStringTruncated(_value, "LACDisplayValue");
-                    return CastHelper.ObjectToString((this.form.fieldsWithExpression.editField(LACCRMSymbols.EntityReport_RegardingPropertyName, _record, _iSet, _value)));
+                    return CastHelper.ObjectToString((this.form.fieldsWithExpression.editField(LACCRMSymbols.EntityReport_RegardingPropertyName, _record, _set, _value)));
                 }
                 finally
                 {
@@ -1116,7 +1116,7 @@ namespace Dynamics.AX.Application.Forms
             /// <summary>
             /// Datenquelle-Anzeigemethode für das Datenquelle-Feld 'regardingPropertyValue'
             /// </summary>
-            public virtual string regardingPropertyValue([In] bool _iSet, [In] Dynamics.AX.Application.LACCRMEntityReport _record, [In] string _value)
+            public virtual string regardingPropertyValue([In] bool _set, [In] Dynamics.AX.Application.LACCRMEntityReport _record, [In] string _value)
             {
                 try
                 {
@@ -1125,7 +1125,7 @@ namespace Dynamics.AX.Application.Forms
                                 "Dynamics.AX.Application.Forms.LACCRMEntityReport+LACCRMEntityReport::regardingPropertyValue", 
                                 ((uint)(118)));
                     _value = EdtHelper.GetEdtStringTruncated(_value, "LACDisplayValue");
-                    return CastHelper.ObjectToString((this.form.fieldsWithExpression.editField(LACCRMSymbols.EntityReport_RegardingPropertyValue, _record, _iSet, _value)));
+                    return CastHelper.ObjectToString((this.form.fieldsWithExpression.editField(LACCRMSymbols.EntityReport_RegardingPropertyValue, _record, _set, _value)));
                 }
                 finally
                 {
@@ -1139,7 +1139,7 @@ namespace Dynamics.AX.Application.Forms
             /// <summary>
             /// Datenquelle-Anzeigemethode für das Datenquelle-Feld 'crmDocumentFolder'
             /// </summary>
-            public virtual string crmDocumentFolder([In] bool _iSet, [In] Dynamics.AX.Application.LACCRMEntityReport _record, [In] string _value)
+            public virtual string crmDocumentFolder([In] bool _set, [In] Dynamics.AX.Application.LACCRMEntityReport _record, [In] string _value)
             {
                 try
                 {
@@ -1148,7 +1148,7 @@ namespace Dynamics.AX.Application.Forms
                                 "Dynamics.AX.Application.Forms.LACCRMEntityReport+LACCRMEntityReport::crmDocumentFolder", 
                                 ((uint)(124)));
                     _value = EdtHelper.GetEdtStringTruncated(_value, "LACDisplayValue");
-                    return CastHelper.ObjectToString((this.form.fieldsWithExpression.editField(LACCRMSymbols.EntityReport_DocumentFolder, _record, _iSet, _value)));
+                    return CastHelper.ObjectToString((this.form.fieldsWithExpression.editField(LACCRMSymbols.EntityReport_DocumentFolder, _record, _set, _value)));
                 }
                 finally
                 {

@@ -169,8 +169,8 @@ namespace Dynamics.AX.Application
     // A form (or anything) whose report ranges can be previewed.
     public interface LACIDataSourcePreview
     {
-        Map parmRanges(Map _ranges, bool _iCallNumber);
-        string parmReportName(string _reportName, bool _iCallNumber);
+        Map parmRanges(Map _ranges, bool _useDefaultRanges);
+        string parmReportName(string _reportName, bool _useDefaultReportName);
     }
 
     // Shows ranges in a form group, one static text a range that has a value: a query's ranges, or a report's parameters.
