@@ -825,7 +825,7 @@ namespace Dynamics.AX.Application.Forms
             }
 
             System.IO.MemoryStream           zipMemoryStream;
-            System.IO.Compression.ZipArchive zipArchiveManifest;
+            System.IO.Compression.ZipArchive zipArchive;
             resourceNode       solutionXMLRn;
             XmlDocument        solutionXMLDoc;
             resourceNode       customizationsXMLRn;
@@ -858,17 +858,17 @@ namespace Dynamics.AX.Application.Forms
             zipMemoryStream     = new System.IO.MemoryStream();
             try
             {
-                zipArchiveManifest = new System.IO.Compression.ZipArchive(zipMemoryStream, System.IO.Compression.ZipArchiveMode.Create, true);
+                zipArchive = new System.IO.Compression.ZipArchive(zipMemoryStream, System.IO.Compression.ZipArchiveMode.Create, true);
                 try
                 {
-                    this.AddFileToArchive(solutionXMLRn.filename(), solutionXMLDoc.xml(), zipArchiveManifest);
-                    this.AddFileToArchive(customizationsXMLRn.filename(), customizationsXMLDoc.xml(), zipArchiveManifest);
-                    this.AddFileToArchive(contentTypesXMLRn.filename(), xmlString, zipArchiveManifest);
+                    this.AddFileToArchive(solutionXMLRn.filename(), solutionXMLDoc.xml(), zipArchive);
+                    this.AddFileToArchive(customizationsXMLRn.filename(), customizationsXMLDoc.xml(), zipArchive);
+                    this.AddFileToArchive(contentTypesXMLRn.filename(), xmlString, zipArchive);
                 }
                 finally
                 {
-                    zipArchiveManifest.Dispose();
-                    zipArchiveManifest = null;
+                    zipArchive.Dispose();
+                    zipArchive = null;
                 }
                 zipMemoryStream.Seek(0, System.IO.SeekOrigin.Begin);
                 File.SendFileToUser(zipMemoryStream, "Lasernet_CRM_Solution.zip");
@@ -1131,22 +1131,22 @@ namespace Dynamics.AX.Application.Forms
 
             }
 
-            XmlNodeList _xmlNodeList;
-            xMLNodeListIterator _xMLNodeListIterator;
-            XmlNode _xmlNode;
-            _xmlNodeList = _xmlDocument.selectNodes(_xpath);
+            XmlNodeList xmlNodeList;
+            xMLNodeListIterator xMLNodeListIterator;
+            XmlNode xmlNode;
+            xmlNodeList = _xmlDocument.selectNodes(_xpath);
 
-            if (_xmlNodeList != null)
+            if (xmlNodeList != null)
             {
-                _xMLNodeListIterator = new xMLNodeListIterator(_xmlNodeList);
-                while (_xMLNodeListIterator.moreValues())
+                xMLNodeListIterator = new xMLNodeListIterator(xmlNodeList);
+                while (xMLNodeListIterator.moreValues())
                 {
-                    if (_xMLNodeListIterator.value() != null)
+                    if (xMLNodeListIterator.value() != null)
                     {
-                        _xmlNode             = _xMLNodeListIterator.value();
-                        _xmlNode.innerText(_value);
+                        xmlNode             = xMLNodeListIterator.value();
+                        xmlNode.innerText(_value);
                     }
-                    _xMLNodeListIterator.next();
+                    xMLNodeListIterator.next();
                 }
             }
 
@@ -1219,11 +1219,11 @@ namespace Dynamics.AX.Application.Forms
 
             }
 
-            System.IO.Compression.ZipArchiveEntry entryLogo;
+            System.IO.Compression.ZipArchiveEntry entry;
             System.IO.Stream stream;
             System.IO.StreamWriter writer;
-            entryLogo = _archive.CreateEntry(_filename);
-            stream = entryLogo.Open();
+            entry = _archive.CreateEntry(_filename);
+            stream = entry.Open();
             try
             {
                 writer = new System.IO.StreamWriter(stream);
@@ -1336,8 +1336,8 @@ namespace Dynamics.AX.Application.Forms
 
             if (_addParams)
             {
-                string encodedQRQuery    = "orgname=AdventureWorksCycle&userlcid=1033&orglcid=1033&type=1&typename=quote&id=F90A4A0E-2F07-E811-A835-000D3A2A343E";
-                string encodedQuery      = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}={1}", System.Web.HttpUtility.UrlEncode("q"), System.Web.HttpUtility.UrlEncode(encodedQRQuery));
+                string recordQuery    = "orgname=AdventureWorksCycle&userlcid=1033&orglcid=1033&type=1&typename=quote&id=F90A4A0E-2F07-E811-A835-000D3A2A343E";
+                string encodedQuery      = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}={1}", System.Web.HttpUtility.UrlEncode("q"), System.Web.HttpUtility.UrlEncode(recordQuery));
                 retVal                   = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.strfmt("%1&%2", new object[] { link, encodedQuery });
             }
             else
