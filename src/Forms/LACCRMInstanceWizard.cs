@@ -300,7 +300,7 @@ namespace Dynamics.AX.Application.Forms
                 }
                 System.IO.MemoryStream solution = null;
                 Dynamics.AX.Application.LACCRMSetup crmSetup = new Dynamics.AX.Application.LACCRMSetup();
-                object response = null;
+                object solutionBytes = null;
                 if (!this.BasicChkBoxCtrl.@checked())
                 {
                     this.LACCRMSetup.AXClientId = EdtHelper.GetEdtStringTruncated(Global.strMin(), "SysAADClientId");
@@ -339,8 +339,8 @@ namespace Dynamics.AX.Application.Forms
 
                                 if (this.deployAutoChkBoxCtrl.@checked())
                                 {
-                                    response = solution.ToArray();
-                                    if (this.crmHandler.DeployCrmSolution(response, crmSetup.CRMApiUrl, crmSetup.CRMVersion, crmSetup.CRMClientId, crmSetup.CRMClientSecret, crmSetup.CRMAuthorityUrl))
+                                    solutionBytes = solution.ToArray();
+                                    if (this.crmHandler.DeployCrmSolution(solutionBytes, crmSetup.CRMApiUrl, crmSetup.CRMVersion, crmSetup.CRMClientId, crmSetup.CRMClientSecret, crmSetup.CRMAuthorityUrl))
                                     {
                                         Global.info(LabelHelper.GetLabel("LCM", "@LCM46"));
                                     }
@@ -700,7 +700,7 @@ namespace Dynamics.AX.Application.Forms
                         }
                     }
 
-                    System.Uri modelDrivenAppBaseUrl = null;
+                    System.Uri requestUrl = null;
 
                     this.AuthorityUrls = Dynamics.AX.Application.LACCRMSetup.LookupAuthorityUrls();
 
@@ -717,9 +717,9 @@ namespace Dynamics.AX.Application.Forms
                         this.sysWizard.init();
                     }
 
-                    modelDrivenAppBaseUrl = Microsoft.Dynamics.Client.ServerForm.Contexts.SessionContext.Current.RequestUrl;
+                    requestUrl = Microsoft.Dynamics.Client.ServerForm.Contexts.SessionContext.Current.RequestUrl;
 
-                    this.LACCRMSetup.AXURL = EdtHelper.GetEdtStringTruncated(modelDrivenAppBaseUrl.GetLeftPart(System.UriPartial.Path), "URL");
+                    this.LACCRMSetup.AXURL = EdtHelper.GetEdtStringTruncated(requestUrl.GetLeftPart(System.UriPartial.Path), "URL");
                     this.LACCRMSetup.AXAuthorityUrl = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(Global.list2Con(this.AuthorityUrls), 1)), "URL");
                     this.LACCRMSetup.CRMAuthorityUrl = EdtHelper.GetEdtStringTruncated(this.LACCRMSetup.AXAuthorityUrl, "URL");
                     this.LACCRMSetup.doInsert();
@@ -2346,8 +2346,8 @@ namespace Dynamics.AX.Application.Forms
                     existing.AggregationList(fieldList);
                     existing.FirstOnly();
                     PredefinedFunctions.Where(
-                        (Microsoft.Dynamics.Ax.Xpp.exprNode)PredefinedFunctions.newBinNode(
-                            (Microsoft.Dynamics.Ax.Xpp.exprNode)PredefinedFunctions.newFieldExpr(existing, Dynamics.AX.Application.LACCRMSetup.__k_Name_ID),
+                        PredefinedFunctions.newBinNode(
+                            PredefinedFunctions.newFieldExpr(existing, Dynamics.AX.Application.LACCRMSetup.__k_Name_ID),
                             new Microsoft.Dynamics.Ax.Xpp.valueNode(this.text()),
                             18),
                         existing);
