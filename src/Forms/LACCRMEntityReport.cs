@@ -984,7 +984,7 @@ namespace Dynamics.AX.Application.Forms
                 _formBuildDataSource.RegisterXppDataFieldILImplementation("RegisterEmailInCRM", "Forms.LACCRMEntityReport+FormDataField.LACCRMEntityReport.RegisterEmailInCRM");
                 _LACCRMEntityReportParmsDataSource = _Form.dataSource("LACCRMEntityReportParms");
                 _LACArchiveFormsDataSource = _Form.dataSource("LACArchiveForms");
-                _formBuildControl = (_design.control("FormGroupControl2") as FormBuildControl);
+                _formBuildControl = _design.control("FormGroupControl2");
                 _quickFilterControlBuild = (_formBuildControl.addControlEx("QuickFilterControl", "QuickFilterControl1", ((FormBuildControl)(null)), true) as QuickFilterControlBuild);
                 ((FormBuildControl)(_quickFilterControlBuild)).name("QuickFilterControl1");
                 ((FormBuildControl)(_quickFilterControlBuild)).width(0, 3);

@@ -508,7 +508,7 @@ namespace Dynamics.AX.Application.Forms
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/LACCE\\AxForm_LACCRMInstLookupDialog.xpp", "Dynamics.AX.Application.Forms.LACCRMInstLookupDialog::__InitializeExtDesign", 95U);
                 Form builtForm = _formRun.form();
                 FormBuildDesign formDesign = builtForm.design();
-                FormBuildGroupControl groupControl = (FormBuildGroupControl)(formDesign.control(@"FormGroupControl1") as FormBuildControl);
+                FormBuildGroupControl groupControl = (FormBuildGroupControl)formDesign.control(@"FormGroupControl1");
                 LACBuildCRMAutoDiscoverCtrl autoDiscoverCtrl = (LACBuildCRMAutoDiscoverCtrl)formDesign.addControlEx(@"LACCRMAutoDiscoveryControl", @"LACCRMAutoDiscoveryControl1", groupControl);
                 
                 autoDiscoverCtrl.autoDeclaration(true);

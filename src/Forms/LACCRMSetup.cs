@@ -87,7 +87,7 @@ namespace Dynamics.AX.Application.Forms
         [System.CodeDom.Compiler.GeneratedCode("xppc", "7.0.0.0")]
         public override void __InitDataMethods()
         {
-            Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs LACCRMSetup_CRMClientSecret__formMethodArgs = default(Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs);
+            Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs LACCRMSetup___initDataMethodsArgs = default(Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs);
 
             try
             {
@@ -104,10 +104,10 @@ namespace Dynamics.AX.Application.Forms
                 // BEGIN PRE EVENT HANDLER
                 if (initDataMethodsPreHandler != null || initDataMethodsPostHandler != null)
                 {
-                    LACCRMSetup_CRMClientSecret__formMethodArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(this);
+                    LACCRMSetup___initDataMethodsArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(this);
                     if (initDataMethodsPreHandler != null)
                     {
-                        initDataMethodsPreHandler(LACCRMSetup_CRMClientSecret__formMethodArgs);
+                        initDataMethodsPreHandler(LACCRMSetup___initDataMethodsArgs);
                     }
                 }
                 // END PRE EVENT HANDLER
@@ -115,8 +115,8 @@ namespace Dynamics.AX.Application.Forms
                 // BEGIN POST EVENT HANDLER
                 if (initDataMethodsPostHandler != null)
                 {
-                    LACCRMSetup_CRMClientSecret__formMethodArgs.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
-                    initDataMethodsPostHandler(LACCRMSetup_CRMClientSecret__formMethodArgs);
+                    LACCRMSetup___initDataMethodsArgs.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    initDataMethodsPostHandler(LACCRMSetup___initDataMethodsArgs);
                 }
                 // END POST EVENT HANDLER
             }
@@ -381,7 +381,7 @@ namespace Dynamics.AX.Application.Forms
                 formBuildDesign = form.design();
                 rDS_LACCRMSetup = form.dataSource("LACCRMSetup");
                 rDS_SysAADClientTable = form.dataSource("SysAADClientTable");
-                formBuildControl = formBuildDesign.control("NavigationGroup") as FormBuildControl;
+                formBuildControl = formBuildDesign.control("NavigationGroup");
                 buildQuickFilter = (QuickFilterControlBuild)formBuildControl.addControlEx("QuickFilterControl", "QuickFilterControl", null, true);
                 buildQuickFilter.name("QuickFilterControl");
                 buildQuickFilter.width(0, 3);

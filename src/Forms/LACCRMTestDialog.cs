@@ -309,20 +309,20 @@ namespace Dynamics.AX.Application.Forms
 
         internal static Form __InitializeExtDesign(FormRun formRun)
         {
-            Form ctx;
+            Form form;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/LACCE\\AxForm_LACCRMTestDialog.xpp", "Dynamics.AX.Application.Forms.LACCRMTestDialog::__InitializeExtDesign", 21);
 
-                ctx = formRun.form();
+                form = formRun.form();
 
-                FormBuildDesign design = ctx.design();
+                FormBuildDesign design = form.design();
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/LACCE\\AxForm_LACCRMTestDialog.xpp", "Dynamics.AX.Application.Forms.LACCRMTestDialog::__InitializeExtDesign", 21);
             }
-            return ctx;
+            return form;
         }
 
 

@@ -189,7 +189,7 @@ namespace Dynamics.AX.Application.Forms {
                 object[] errorContainer = ((Info)XppObjectBase.GetInfologVar()).copy(infoLogLine + 1, lastInfoLogLine);
                 for(int i = 1; i <= PredefinedFunctions.qlen(errorContainer); i++)
                 {
-                    object[] errorLine = (object[])CastHelper.ObjectToContainer(PredefinedFunctions.qpeek(errorContainer, i));
+                    object[] errorLine = CastHelper.ObjectToContainer(PredefinedFunctions.qpeek(errorContainer, i));
                     if(PredefinedFunctions.qlen(errorLine) == 2)
                     {
                         errorTypeValue = System.Math.Max(CastHelper.ObjectToInt(PredefinedFunctions.qpeek(errorLine, 1)), errorTypeValue);
@@ -224,7 +224,7 @@ namespace Dynamics.AX.Application.Forms {
             TextGroup = (FormGroupControl)base.control(this.controlId("TextGroup"));
             FormStaticTextControl1 = (FormStaticTextControl)base.control(this.controlId("FormStaticTextControl1"));
             ButtonGroup = (FormButtonGroupControl)base.control(this.controlId("ButtonGroup"));
-            closeButton = (close)(object)base.control(this.controlId("close"));
+            closeButton = (close)base.control(this.controlId("close"));
             LACCloseWindowControl1 = (LACCloseWindowControl)base.control(this.controlId("LACCloseWindowControl1"));
         }
         
