@@ -108,9 +108,9 @@ namespace Dynamics.AX.Application
             entityReport.FirstOnly();
             PredefinedFunctions.Where(
                 PredefinedFunctions.newBinNode(
-                    PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(entityReport, LACCRMEntityReport.__k_EntityName_ID), new valueNode(_entityName), 18),
-                    PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(entityReport, LACCRMEntityReport.__k_Active_ID), new valueNode(NoYes.Yes), 18),
-                    13),
+                    PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(entityReport, LACCRMEntityReport.__k_EntityName_ID), new valueNode(_entityName), binNode.Equal),
+                    PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(entityReport, LACCRMEntityReport.__k_Active_ID), new valueNode(NoYes.Yes), binNode.Equal),
+                    binNode.And),
                 entityReport);
             entityReport.EndFind();
 
@@ -124,7 +124,7 @@ namespace Dynamics.AX.Application
             object[] parameter;
 
             parms.Find(parms.__tablehandle());
-            PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(parms, LACCRMEntityReportParms.__k_EntityReportRecId_ID), new valueNode(_entityReport.RecId), 18), parms);
+            PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(parms, LACCRMEntityReportParms.__k_EntityReportRecId_ID), new valueNode(_entityReport.RecId), binNode.Equal), parms);
             parms.DeleteAll();
 
             for (int i = 1; i <= PredefinedFunctions.qlen(_parameters); i++)
