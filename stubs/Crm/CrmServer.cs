@@ -27,7 +27,7 @@ public class ImportedSolution
 public class CrmServer : IDisposable
 {
     const int TokenLifetimeSeconds = 3599;
-    static readonly JsonSerializerOptions Json = new() { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
+    static readonly JsonSerializerOptions JsonOptions = new() { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
     static readonly Regex DataPath = new(@"^api/data/(v\d+(?:\.\d+)*)(?:/(.*))?$", RegexOptions.IgnoreCase);
 
     readonly Dictionary<string, string> apps;
@@ -355,7 +355,7 @@ public class CrmServer : IDisposable
 
     static int Write(HttpListenerResponse res, int status, object body)
     {
-        var bytes = JsonSerializer.SerializeToUtf8Bytes(body, Json);
+        var bytes = JsonSerializer.SerializeToUtf8Bytes(body, JsonOptions);
         res.StatusCode = status;
         res.ContentType = "application/json; charset=utf-8";
         res.ContentLength64 = bytes.Length;

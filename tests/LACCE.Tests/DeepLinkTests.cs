@@ -1,4 +1,5 @@
 using System;
+using System.Buffers.Binary;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -135,9 +136,9 @@ namespace LACCE.Tests
             var idat = new MemoryStream();
             for (var i = 8; i < png.Length;)
             {
-                var length = (png[i] << 24) | (png[i + 1] << 16) | (png[i + 2] << 8) | png[i + 3];
+                var length = BinaryPrimitives.ReadInt32BigEndian(png.AsSpan(i));
                 var type = System.Text.Encoding.ASCII.GetString(png, i + 4, 4);
-                if (type == "IHDR") { width = Int(png, i + 8); height = Int(png, i + 12); depth = png[i + 16]; }
+                if (type == "IHDR") { width = BinaryPrimitives.ReadInt32BigEndian(png.AsSpan(i + 8)); height = BinaryPrimitives.ReadInt32BigEndian(png.AsSpan(i + 12)); depth = png[i + 16]; }
                 if (type == "IDAT") idat.Write(png, i + 8, length);
                 i += 12 + length;
             }
@@ -157,7 +158,5 @@ namespace LACCE.Tests
             var source = new ZXing.RGBLuminanceSource(luminance, width, height, ZXing.RGBLuminanceSource.BitmapFormat.Gray8);
             return new ZXing.QrCode.QRCodeReader().decode(new ZXing.BinaryBitmap(new ZXing.Common.HybridBinarizer(source)))?.Text;
         }
-
-        private static int Int(byte[] b, int i) => (b[i] << 24) | (b[i + 1] << 16) | (b[i + 2] << 8) | b[i + 3];
     }
 }

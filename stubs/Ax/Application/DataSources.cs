@@ -147,7 +147,7 @@ namespace Dynamics.AX.Application
         {
             if (position < 0) throw new InvalidOperationException($"{name()} has no record: create one first.");
             cursorBuffer.SetFieldValue(field, value);
-            (FieldObject(field))?.modified();
+            FieldObject(field)?.modified();
         }
 
         // ds.object(fieldId): the field's data object, or the form's nested class registered for the field.
@@ -241,7 +241,7 @@ namespace Dynamics.AX.Application
         internal bool Matches(Common record)
         {
             if (rangeValue.Length == 0) return true;
-            var actual = CastHelper.ObjectToString(record.GetFieldValue(fieldId) is Enum e ? (object)Convert.ToInt32(e) : record.GetFieldValue(fieldId));
+            var actual = CastHelper.ObjectToString(record.GetFieldValue(fieldId) is Enum e ? Convert.ToInt32(e) : record.GetFieldValue(fieldId));
             return rangeValue.Split(',').Select(v => v.Trim().Trim('"')).Any(v => string.Equals(v, actual, StringComparison.OrdinalIgnoreCase));
         }
     }

@@ -108,7 +108,7 @@ namespace Dynamics.AX.Application
         // Modal: whoever drives the session drives this form until it closes.
         public virtual void wait()
         {
-            if (!isClosed) Session.Current.Ui.RunModal(this);
+            if (!isClosed) Session.Current.Driver.RunModal(this);
         }
 
         public virtual void close()

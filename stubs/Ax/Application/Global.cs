@@ -94,9 +94,9 @@ namespace Dynamics.AX.Application
     public static class Box
     {
         public static DialogButton yesNo(string text, DialogButton defaultButton) =>
-            string.Equals(Session.Current.Ui.Ask(text, new[] { "Yes", "No" }), "Yes", StringComparison.OrdinalIgnoreCase) ? DialogButton.Yes : DialogButton.No;
+            string.Equals(Session.Current.Driver.Ask(text, new[] { "Yes", "No" }), "Yes", StringComparison.OrdinalIgnoreCase) ? DialogButton.Yes : DialogButton.No;
 
-        public static DialogButton info(string text) { Session.Current.Ui.Ask(text, new[] { "OK" }); return DialogButton.Ok; }
-        public static DialogButton warning(string text) { Session.Current.Ui.Ask(text, new[] { "OK" }); return DialogButton.Ok; }
+        public static DialogButton info(string text) { Session.Current.Driver.Ask(text, new[] { "OK" }); return DialogButton.Ok; }
+        public static DialogButton warning(string text) { Session.Current.Driver.Ask(text, new[] { "OK" }); return DialogButton.Ok; }
     }
 }

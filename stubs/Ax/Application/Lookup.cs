@@ -35,7 +35,7 @@ namespace Dynamics.AX.Application
             var records = query.dataSourceTable(tableId).Records().ToList();
             var options = records.Select(r => string.Join(" | ", fields.Select(f => CastHelper.ObjectToString(r.GetFieldValue(f))))).ToList();
             var header = string.Join(" | ", fields.Select(f => Common.Field(table, f)?.Name));
-            var answer = Session.Current.Ui.Ask($"Lookup {(callingControl.label().Length > 0 ? callingControl.label() : callingControl.name())}: {header}", options);
+            var answer = Session.Current.Driver.Ask($"Lookup {(callingControl.label().Length > 0 ? callingControl.label() : callingControl.name())}: {header}", options);
             var index = options.FindIndex(o => string.Equals(o, answer, StringComparison.OrdinalIgnoreCase));
             if (index >= 0) callingControl.Set(CastHelper.ObjectToString(records[index].GetFieldValue(returnField)));
         }

@@ -58,7 +58,7 @@ namespace Dynamics.AX.Application
         public static bool showSettingsDialog(SrsPrintDestinationSettings settings)
         {
             var destinations = settings.Destinations();
-            var answer = Session.Current.Ui.Ask($"Print destination (now: {SrsPrintDestinationSettings.DestinationName(settings.printMediumType())})", destinations.Values.Append("Cancel").ToList());
+            var answer = Session.Current.Driver.Ask($"Print destination (now: {SrsPrintDestinationSettings.DestinationName(settings.printMediumType())})", destinations.Values.Append("Cancel").ToList());
             var chosen = destinations.FirstOrDefault(d => string.Equals(d.Value, answer, StringComparison.OrdinalIgnoreCase));
             if (chosen.Value == null) return false;
             settings.printMediumType(chosen.Key);

@@ -13,7 +13,7 @@ namespace Dynamics.AX.Application
     public class Browser : XppObjectBase
     {
         // The user's browser goes to the address (the client prints it).
-        public void navigate(string url, bool newWindow = false, bool showExitWarning = true) => Session.Current.Ui.Navigate(url);
+        public void navigate(string url, bool newWindow = false, bool showExitWarning = true) => Session.Current.Driver.Navigate(url);
     }
 
     public class File : XppObjectBase
@@ -37,7 +37,7 @@ namespace Dynamics.AX.Application
         public static void lookupList(FormStringControl control, List values, string caption = "")
         {
             var options = Global.list2Con(values).Select(CastHelper.ObjectToString).ToList();
-            var answer = Session.Current.Ui.Ask(string.IsNullOrEmpty(caption) ? $"Select a value for {control.name()}" : caption, options);
+            var answer = Session.Current.Driver.Ask(string.IsNullOrEmpty(caption) ? $"Select a value for {control.name()}" : caption, options);
             if (options.Contains(answer)) control.Set(answer);
         }
     }

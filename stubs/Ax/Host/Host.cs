@@ -81,7 +81,7 @@ namespace LACCE.Stubs.Ax
 
         public long NextRecId() => System.Threading.Interlocked.Increment(ref lastRecId);
 
-        internal IUserInterface Ui => UI ?? throw new InvalidOperationException("Nobody drives the forms of this session (Session.UI is not set).");
+        internal IUserInterface Driver => UI ?? throw new InvalidOperationException("Nobody drives the forms of this session (Session.UI is not set).");
 
         // A deep link: <base address>?cmp=<company>&mi=<menu item>&q=...; the session remembers the address.
         public FormRun OpenUrl(string address)

@@ -68,7 +68,7 @@ namespace Dynamics.AX.Application
             foreach (var name in rangeNames())
             {
                 var now = _defaultRanges.exists(name) ? CastHelper.ObjectToString(_defaultRanges.lookup(name)) : "";
-                var answer = Session.Current.Ui.Ask($"Default range of {name} for report {report.ReportName} (now: {(now.Length > 0 ? now : "any")})", new string[0]);
+                var answer = Session.Current.Driver.Ask($"Default range of {name} for report {report.ReportName} (now: {(now.Length > 0 ? now : "any")})", new string[0]);
                 values.Add(new object[] { name, answer?.Trim() ?? "" });
             }
             if (_archiveForms.RecId == 0)

@@ -123,7 +123,6 @@ namespace LACCE.Stubs.Ax
             if (!System.IO.Directory.Exists(folder)) return labels;
             foreach (var file in System.IO.Directory.GetFiles(folder, "*.en-US.label.txt"))
             {
-                var module = System.IO.Path.GetFileName(file).Split('.')[0];
                 foreach (var line in System.IO.File.ReadAllLines(file))
                 {
                     var eq = line.IndexOf('=');
