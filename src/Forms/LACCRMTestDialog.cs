@@ -357,12 +357,10 @@ namespace Dynamics.AX.Application.Forms
                         }
                         else
                         {
-                            LACCRMTestDialog.init_Delegate tt = LACCRMTestDialogCoCHelper.initList[idx];
-                            LACCRMTestDialog par0 = instance;
-                            Stack<Int32> st = callStack;
-                            st.Pop();
-                            st.Push(idx + 1);
-                            tt(par0);
+                            LACCRMTestDialog.init_Delegate handler = LACCRMTestDialogCoCHelper.initList[idx];
+                            callStack.Pop();
+                            callStack.Push(idx + 1);
+                            handler(instance);
                             return;
                         }
                     }
@@ -394,12 +392,10 @@ namespace Dynamics.AX.Application.Forms
                         }
                         else
                         {
-                            LACCRMTestDialog.close_Delegate tt = LACCRMTestDialogCoCHelper.closeList[idx];
-                            LACCRMTestDialog par0 = instance;
-                            Stack<Int32> st = callStack;
-                            st.Pop();
-                            st.Push(idx + 1);
-                            tt(par0);
+                            LACCRMTestDialog.close_Delegate handler = LACCRMTestDialogCoCHelper.closeList[idx];
+                            callStack.Pop();
+                            callStack.Push(idx + 1);
+                            handler(instance);
                             return;
                         }
                     }

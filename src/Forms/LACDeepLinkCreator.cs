@@ -173,29 +173,27 @@ namespace Dynamics.AX.Application.Forms
                 {
                     if (initList != null && stack.Count != 0)
                     {
-                        int currentDriver = stack.Peek();
+                        int index = stack.Peek();
 
-                        // Check if currentDriver is past boundary
-                        if (currentDriver < initList.Count)
+                        // Check if index is past boundary
+                        if (index < initList.Count)
                         {
-                            while (currentDriver < initTypeList.Count && (!instance.GetType().Equals(initTypeList[currentDriver]) && !instance.GetType().IsSubclassOf(initTypeList[currentDriver])))
+                            while (index < initTypeList.Count && (!instance.GetType().Equals(initTypeList[index]) && !instance.GetType().IsSubclassOf(initTypeList[index])))
                             {
-                                ++currentDriver;
+                                ++index;
                             }
 
-                            if (currentDriver >= initList.Count)
+                            if (index >= initList.Count)
                             {
                                 stack.Pop();
-                                stack.Push(currentDriver);
+                                stack.Push(index);
                             }
                             else
                             {
-                                LACDeepLinkCreator.initDelegate tempLambda = initList[currentDriver];
-                                LACDeepLinkCreator p0 = instance;
-                                
+                                LACDeepLinkCreator.initDelegate handler = initList[index];
                                 stack.Pop();
-                                stack.Push(currentDriver + 1);
-                                tempLambda(p0);
+                                stack.Push(index + 1);
+                                handler(instance);
                                 return;
                             }
                         }
@@ -219,28 +217,28 @@ namespace Dynamics.AX.Application.Forms
                 {
                     if (CreateCRMSolutionList != null && stack.Count != 0)
                     {
-                        int currentDriver = stack.Peek();
+                        int index = stack.Peek();
 
-                        // Check if currentDriver is past boundary
-                        if (currentDriver < CreateCRMSolutionList.Count)
+                        // Check if index is past boundary
+                        if (index < CreateCRMSolutionList.Count)
                         {
-                            while (currentDriver < CreateCRMSolutionTypeList.Count && (!instance.GetType().Equals(CreateCRMSolutionTypeList[currentDriver]) && !instance.GetType().IsSubclassOf(CreateCRMSolutionTypeList[currentDriver])))
+                            while (index < CreateCRMSolutionTypeList.Count && (!instance.GetType().Equals(CreateCRMSolutionTypeList[index]) && !instance.GetType().IsSubclassOf(CreateCRMSolutionTypeList[index])))
                             {
-                                ++currentDriver;
+                                ++index;
                             }
 
-                            if (currentDriver >= CreateCRMSolutionList.Count)
+                            if (index >= CreateCRMSolutionList.Count)
                             {
                                 stack.Pop();
-                                stack.Push(currentDriver);
+                                stack.Push(index);
                             }
                             else
                             {
-                                LACDeepLinkCreator.CreateCRMSolutionDelegate tempLambda = CreateCRMSolutionList[currentDriver];
+                                LACDeepLinkCreator.CreateCRMSolutionDelegate handler = CreateCRMSolutionList[index];
 
                                 stack.Pop();
-                                stack.Push(currentDriver + 1);
-                                tempLambda(instance, _managedSolution);
+                                stack.Push(index + 1);
+                                handler(instance, _managedSolution);
                                 return;
                             }
                         }
@@ -263,28 +261,28 @@ namespace Dynamics.AX.Application.Forms
                 {
                     if (getMachineNameList != null && stack.Count != 0)
                     {
-                        int currentDriver = stack.Peek();
+                        int index = stack.Peek();
 
-                        // Check if currentDriver is past boundary
-                        if (currentDriver < getMachineNameList.Count)
+                        // Check if index is past boundary
+                        if (index < getMachineNameList.Count)
                         {
-                            while (currentDriver < getMachineNameTypeList.Count && (!instance.GetType().Equals(getMachineNameTypeList[currentDriver]) && !instance.GetType().IsSubclassOf(getMachineNameTypeList[currentDriver])))
+                            while (index < getMachineNameTypeList.Count && (!instance.GetType().Equals(getMachineNameTypeList[index]) && !instance.GetType().IsSubclassOf(getMachineNameTypeList[index])))
                             {
-                                ++currentDriver;
+                                ++index;
                             }
 
-                            if (currentDriver >= getMachineNameList.Count)
+                            if (index >= getMachineNameList.Count)
                             {
                                 stack.Pop();
-                                stack.Push(currentDriver);
+                                stack.Push(index);
                             }
                             else
                             {
-                                LACDeepLinkCreator.getMachineNameDelegate tempLambda = getMachineNameList[currentDriver];
+                                LACDeepLinkCreator.getMachineNameDelegate handler = getMachineNameList[index];
 
                                 stack.Pop();
-                                stack.Push(currentDriver + 1);
-                                return tempLambda(instance);
+                                stack.Push(index + 1);
+                                return handler(instance);
                             }
                         }
                     }
@@ -309,28 +307,28 @@ namespace Dynamics.AX.Application.Forms
                 {
                     if (SetXmlAttributeList != null && stack.Count != 0)
                     {
-                        int currentDriver = stack.Peek();
+                        int index = stack.Peek();
 
-                        // Check if currentDriver is past boundary
-                        if (currentDriver < SetXmlAttributeList.Count)
+                        // Check if index is past boundary
+                        if (index < SetXmlAttributeList.Count)
                         {
-                            while (currentDriver < SetXmlAttributeTypeList.Count && (!instance.GetType().Equals(SetXmlAttributeTypeList[currentDriver]) && !instance.GetType().IsSubclassOf(SetXmlAttributeTypeList[currentDriver])))
+                            while (index < SetXmlAttributeTypeList.Count && (!instance.GetType().Equals(SetXmlAttributeTypeList[index]) && !instance.GetType().IsSubclassOf(SetXmlAttributeTypeList[index])))
                             {
-                                ++currentDriver;
+                                ++index;
                             }
 
-                            if (currentDriver >= SetXmlAttributeList.Count)
+                            if (index >= SetXmlAttributeList.Count)
                             {
                                 stack.Pop();
-                                stack.Push(currentDriver);
+                                stack.Push(index);
                             }
                             else
                             {
-                                LACDeepLinkCreator.SetXmlAttributeDelegate tempLambda = SetXmlAttributeList[currentDriver];
+                                LACDeepLinkCreator.SetXmlAttributeDelegate handler = SetXmlAttributeList[index];
 
                                 stack.Pop();
-                                stack.Push(currentDriver + 1);
-                                tempLambda(instance, _xpath, _attributeName, _value, _xmlDocument);
+                                stack.Push(index + 1);
+                                handler(instance, _xpath, _attributeName, _value, _xmlDocument);
                                 return;
                             }
                         }
@@ -355,28 +353,28 @@ namespace Dynamics.AX.Application.Forms
                 {
                     if (SetXmlValueList != null && stack.Count != 0)
                     {
-                        int currentDriver = stack.Peek();
+                        int index = stack.Peek();
 
-                        // Check if currentDriver is past boundary
-                        if (currentDriver < SetXmlValueList.Count)
+                        // Check if index is past boundary
+                        if (index < SetXmlValueList.Count)
                         {
-                            while (currentDriver < SetXmlValueTypeList.Count && (!instance.GetType().Equals(SetXmlValueTypeList[currentDriver]) && !instance.GetType().IsSubclassOf(SetXmlValueTypeList[currentDriver])))
+                            while (index < SetXmlValueTypeList.Count && (!instance.GetType().Equals(SetXmlValueTypeList[index]) && !instance.GetType().IsSubclassOf(SetXmlValueTypeList[index])))
                             {
-                                ++currentDriver;
+                                ++index;
                             }
 
-                            if (currentDriver >= SetXmlValueList.Count)
+                            if (index >= SetXmlValueList.Count)
                             {
                                 stack.Pop();
-                                stack.Push(currentDriver);
+                                stack.Push(index);
                             }
                             else
                             {
-                                LACDeepLinkCreator.SetXmlValueDelegate tempLambda = SetXmlValueList[currentDriver];
+                                LACDeepLinkCreator.SetXmlValueDelegate handler = SetXmlValueList[index];
 
                                 stack.Pop();
-                                stack.Push(currentDriver + 1);
-                                tempLambda(instance, _xpath, _value, _xmlDocument);
+                                stack.Push(index + 1);
+                                handler(instance, _xpath, _value, _xmlDocument);
                                 return;
                             }
                         }
@@ -401,28 +399,28 @@ namespace Dynamics.AX.Application.Forms
                 {
                     if (AddFileToArchiveList != null && stack.Count != 0)
                     {
-                        int currentDriver = stack.Peek();
+                        int index = stack.Peek();
 
-                        // Check if currentDriver is past boundary
-                        if (currentDriver < AddFileToArchiveList.Count)
+                        // Check if index is past boundary
+                        if (index < AddFileToArchiveList.Count)
                         {
-                            while (currentDriver < AddFileToArchiveTypeList.Count && (!instance.GetType().Equals(AddFileToArchiveTypeList[currentDriver]) && !instance.GetType().IsSubclassOf(AddFileToArchiveTypeList[currentDriver])))
+                            while (index < AddFileToArchiveTypeList.Count && (!instance.GetType().Equals(AddFileToArchiveTypeList[index]) && !instance.GetType().IsSubclassOf(AddFileToArchiveTypeList[index])))
                             {
-                                ++currentDriver;
+                                ++index;
                             }
 
-                            if (currentDriver >= AddFileToArchiveList.Count)
+                            if (index >= AddFileToArchiveList.Count)
                             {
                                 stack.Pop();
-                                stack.Push(currentDriver);
+                                stack.Push(index);
                             }
                             else
                             {
-                                LACDeepLinkCreator.AddFileToArchiveDelegate tempLambda = AddFileToArchiveList[currentDriver];
+                                LACDeepLinkCreator.AddFileToArchiveDelegate handler = AddFileToArchiveList[index];
 
                                 stack.Pop();
-                                stack.Push(currentDriver + 1);
-                                tempLambda(instance, _filename, _content, _archive);
+                                stack.Push(index + 1);
+                                handler(instance, _filename, _content, _archive);
                                 return;
                             }
                         }
@@ -449,28 +447,28 @@ namespace Dynamics.AX.Application.Forms
                 {
                     if (CreateBasicLinkList != null && stack.Count != 0)
                     {
-                        int currentDriver = stack.Peek();
+                        int index = stack.Peek();
 
-                        // Check if currentDriver is past boundary
-                        if (currentDriver < CreateBasicLinkList.Count)
+                        // Check if index is past boundary
+                        if (index < CreateBasicLinkList.Count)
                         {
-                            while (currentDriver < CreateBasicLinkTypeList.Count && (!instance.GetType().Equals(CreateBasicLinkTypeList[currentDriver]) && !instance.GetType().IsSubclassOf(CreateBasicLinkTypeList[currentDriver])))
+                            while (index < CreateBasicLinkTypeList.Count && (!instance.GetType().Equals(CreateBasicLinkTypeList[index]) && !instance.GetType().IsSubclassOf(CreateBasicLinkTypeList[index])))
                             {
-                                ++currentDriver;
+                                ++index;
                             }
 
-                            if (currentDriver >= CreateBasicLinkList.Count)
+                            if (index >= CreateBasicLinkList.Count)
                             {
                                 stack.Pop();
-                                stack.Push(currentDriver);
+                                stack.Push(index);
                             }
                             else
                             {
-                                LACDeepLinkCreator.CreateBasicLinkDelegate tempLambda = CreateBasicLinkList[currentDriver];
+                                LACDeepLinkCreator.CreateBasicLinkDelegate handler = CreateBasicLinkList[index];
 
                                 stack.Pop();
-                                stack.Push(currentDriver + 1);
-                                return tempLambda(instance, _menuItemName, _menuItemType, _addParams);
+                                stack.Push(index + 1);
+                                return handler(instance, _menuItemName, _menuItemType, _addParams);
                             }
                         }
                     }
@@ -493,28 +491,28 @@ namespace Dynamics.AX.Application.Forms
                 {
                     if (GenerateAndSendQRCodeList != null && stack.Count != 0)
                     {
-                        int currentDriver = stack.Peek();
+                        int index = stack.Peek();
 
-                        // Check if currentDriver is past boundary
-                        if (currentDriver < GenerateAndSendQRCodeList.Count)
+                        // Check if index is past boundary
+                        if (index < GenerateAndSendQRCodeList.Count)
                         {
-                            while (currentDriver < GenerateAndSendQRCodeTypeList.Count && (!instance.GetType().Equals(GenerateAndSendQRCodeTypeList[currentDriver]) && !instance.GetType().IsSubclassOf(GenerateAndSendQRCodeTypeList[currentDriver])))
+                            while (index < GenerateAndSendQRCodeTypeList.Count && (!instance.GetType().Equals(GenerateAndSendQRCodeTypeList[index]) && !instance.GetType().IsSubclassOf(GenerateAndSendQRCodeTypeList[index])))
                             {
-                                ++currentDriver;
+                                ++index;
                             }
 
-                            if (currentDriver >= GenerateAndSendQRCodeList.Count)
+                            if (index >= GenerateAndSendQRCodeList.Count)
                             {
                                 stack.Pop();
-                                stack.Push(currentDriver);
+                                stack.Push(index);
                             }
                             else
                             {
-                                LACDeepLinkCreator.GenerateAndSendQRCodeDelegate tempLambda = GenerateAndSendQRCodeList[currentDriver];
+                                LACDeepLinkCreator.GenerateAndSendQRCodeDelegate handler = GenerateAndSendQRCodeList[index];
 
                                 stack.Pop();
-                                stack.Push(currentDriver + 1);
-                                tempLambda(instance, _name, _data);
+                                stack.Push(index + 1);
+                                handler(instance, _name, _data);
                                 return;
                             }
                         }
