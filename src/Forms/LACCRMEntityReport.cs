@@ -1718,7 +1718,6 @@ namespace Dynamics.AX.Application.Forms
                 try
                 {
                     Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/LACCE\AxForm_LACCRMEntityReport.xpp", "Dynamics.AX.Application.Forms.LACCRMEntityReport+LACCRMEntityReport_CRMConnectionId::lookup", ((uint)(261)));
-                    base.lookup();
                     SysTableLookup sysTableLookup = SysTableLookup.newParameters(LACConnection.__k_LACConnectionId, this, true);
                     Query query = ((Query)new Query().VerifyKernelClass());
                     QueryBuildDataSource queryBuildDataSource = query.addDataSource(LACConnection.__k_LACConnectionId);

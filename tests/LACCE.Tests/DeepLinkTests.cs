@@ -99,6 +99,19 @@ namespace LACCE.Tests
             Assert.Equal(6, parms.Count);
         }
 
+        [Fact]
+        public void AValueKeepsAnEncodedAmpersandOrEqualsSign()
+        {
+            new LACReport { ReportName = "SalesInvoice" }.insert();
+            EntityReport("quote", NoYes.Yes, NoYes.Yes);
+
+            session.OpenUrl(Link("LACDeepLinkRelease", "typename=quote&id=AB-1&name=Smith%26Sons&note=a%3db"));
+
+            Assert.Equal("typename=quote&id=ab-1&name=smith&sons&note=a=b", ((LACReportJob)session.Table(typeof(LACReportJob)).Single()).Parameters);
+            var parms = session.Table(typeof(LACCRMEntityReportParms)).Cast<LACCRMEntityReportParms>();
+            Assert.Equal(new[] { "smith&sons", "a=b" }, parms.Where(p => p.Name == "name" || p.Name == "note").Select(p => p.Value));
+        }
+
         [Theory]
         [InlineData(RecordQuery, "No active Lasernet report is set up for the CRM entity quote.")]
         [InlineData("orgname=AdventureWorksCycle&typename=quote", "CRM did not send the record's id and type name!")]

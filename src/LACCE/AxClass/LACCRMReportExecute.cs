@@ -11,7 +11,7 @@ namespace Dynamics.AX.Application
     {
         public static void executeReport(string _queryString)
         {
-            string query = PredefinedFunctions.Strlwr(HttpUtility.UrlDecode(_queryString ?? ""));
+            string query = _queryString ?? "";
             object[] parameters;
             object[] parameter;
             string typeName = "";
@@ -81,7 +81,7 @@ namespace Dynamics.AX.Application
             Global.info(PredefinedFunctions.strfmt("The Lasernet report %1 has been run for %2 %3.", report.ReportName, typeName, recordId));
         }
 
-        // The query's name=value pairs, each a container [name, value]; what is not such a pair is left out.
+        // The query's name=value pairs, each a container [name, value] decoded and in lower case; what is not such a pair is left out.
         private static object[] parseParameters(string _query)
         {
             object[] queryArgs = Global.str2con(_query, "&");
@@ -93,7 +93,11 @@ namespace Dynamics.AX.Application
                 queryArg = Global.str2con(CastHelper.ObjectToString(PredefinedFunctions.qpeek(queryArgs, i)), "=");
                 if (PredefinedFunctions.qlen(queryArg) == 2)
                 {
-                    parameters.Add(queryArg);
+                    parameters.Add(new object[]
+                    {
+                        PredefinedFunctions.Strlwr(HttpUtility.UrlDecode(CastHelper.ObjectToString(PredefinedFunctions.qpeek(queryArg, 1)))),
+                        PredefinedFunctions.Strlwr(HttpUtility.UrlDecode(CastHelper.ObjectToString(PredefinedFunctions.qpeek(queryArg, 2))))
+                    });
                 }
             }
             return parameters.ToArray();
