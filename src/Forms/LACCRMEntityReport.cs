@@ -1560,6 +1560,7 @@ namespace Dynamics.AX.Application.Forms
                                 ((uint)(212)));
                     LACReportOrigin reportOrigin = LACReport.find(this.form.LACCRMEntityReportRecord.ReportName).reportOrigin();
                     base.clicked();
+                    this.form.LACArchiveForms_ds.executeQuery();
                     Map defaultRanges = LACReport.getContextValueSources(this.form.LACCRMEntityReportRecord.ReportName, ((false
                                         == TrueFalseHelper.TrueFalse(this.form.LACArchiveForms.RecId)) ? "" : this.form.LACArchiveForms.FormName), false);
                     reportOrigin.reportParameter_promptDefaultRanges(this.form.LACArchiveForms, defaultRanges);

@@ -152,6 +152,23 @@ namespace LACCE.Tests
         }
 
         [Fact]
+        public void AfterTheReportIsChangedTheDefaultsGoToTheNewReport()
+        {
+            Insert<LACArchiveForms>(a => { a.ReportName = "SalesInvoice"; a.DefaultRanges = new object[] { new object[] { "InvoiceAccount", "US-001" } }; });
+            Insert<LACReport>(r => { r.ReportName = "ConnectionList"; r.OriginType = LACReportOriginType.Class; r.Ranges = "LACConnection.ConnectionType"; });
+            var form = OpenFor("SalesInvoice", LACReportOriginType.Report, "InvoiceId, InvoiceAccount");
+            form.control("LACCRMEntityReport_ReportName").Set("ConnectionList");
+            user.Answers.Enqueue("1");
+
+            form.control("QueryDefaultsBtn").Click();
+
+            var archives = session.Table(typeof(LACArchiveForms)).Cast<LACArchiveForms>().ToDictionary(a => a.ReportName);
+            Assert.Equal(new object[] { "InvoiceAccount", "US-001" }, archives["SalesInvoice"].DefaultRanges.Single());
+            Assert.Equal(new object[] { "LACConnection.ConnectionType", "1" }, archives["ConnectionList"].DefaultRanges.Single());
+            Assert.Equal("LACConnection.ConnectionType = 1", Text(form, "QueryPreview_1"));
+        }
+
+        [Fact]
         public void ShowAllParametersRereadsTheParametersAndFlipsItsImage()
         {
             var form = OpenFor("SalesInvoice", LACReportOriginType.Report, "");
